@@ -1,0 +1,73 @@
+/*
+ * Rasterizes an enhanced metafile into an image file. The output path defaults to the input path
+ * with a .bmp extension, and an existing output is either deleted or makes the call fail,
+ * depending on deleteExisting. The metafile is then scaled with GetThumbnailImage and saved, and
+ * the method returns true only when the output file exists afterwards; ThumbnailCallback is the
+ * abort delegate that call requires and never aborts.
+ */
+using System;
+using System.Drawing.Imaging;
+using System.Drawing;
+using System.IO;
+
+
+namespace ALVIMEX.IO
+{
+    public class ImageConverter
+    {
+        private static bool ThumbnailCallback()
+        {
+            return false;
+        }
+
+        public static bool EmfTopBmp(string emfPath, string rasterPath, int rasterWidth, int rasterHeight = 0, bool deleteExisting = true)
+        {
+            if (!File.Exists(emfPath))
+                return false;
+
+            //2012-11-27 : SDT-001357 : ajout fonction emfTopBmp sans extension en path d'entree
+            string rasterFile = rasterPath;
+            if (string.IsNullOrEmpty(rasterPath))
+            {
+                rasterFile = Path.ChangeExtension(emfPath, ".bmp");
+            }
+
+            if (File.Exists(rasterFile))
+            {
+                if (!deleteExisting)
+                    return false;
+
+                File.Delete(rasterFile);
+            }
+
+            FileStream fs = new FileStream(emfPath, FileMode.Open, FileAccess.Read);
+            Metafile mf = new Metafile(fs);
+            fs.Close();
+
+            if (mf == null)
+                return false;
+
+            Image.GetThumbnailImageAbort myCallback = new Image.GetThumbnailImageAbort(ThumbnailCallback);
+
+            if (mf.Width == 0 || mf.Height == 0)
+                return false;
+
+            float vSD = (float)mf.Width / (float)mf.Height;
+
+            if (vSD == 0)
+                return false;
+
+            Image image = null;
+            // A height of 0 keeps the aspect ratio: a 400x200 metafile with width 100 gives a
+            // ratio of 2 and a height of 50.
+            if (rasterHeight == 0)
+                image = mf.GetThumbnailImage(rasterWidth, Convert.ToInt32(rasterWidth / vSD), myCallback, IntPtr.Zero);
+            else
+                image = mf.GetThumbnailImage(rasterWidth, rasterHeight, myCallback, IntPtr.Zero);
+
+            image.Save(rasterFile);
+
+            return File.Exists(rasterFile);
+        }
+    }
+}

@@ -1,0 +1,21 @@
+#region Using directives
+using ALVIMEX.SDKWrapperConst;
+using ALVIMEX.SDK;
+#endregion
+
+namespace ALVIMEX.Plugin
+{
+    public class MobiscriptMenuItem : BaseMenuItem
+    {
+        public MobiscriptMenuItem(int existingMenuItemId, string name, string dllFileName, string className, string methodName)
+            : base(existingMenuItemId, name, dllFileName, className, methodName)
+        {
+        }
+
+        public bool Insert(Appli appli)
+        {
+            MenuItemId = appli.InsertMobiScriptMenuItemFromId(MenuItemText, AccelControlKey, AccelKeyCode, IconFileName, InsertBefore, ExistingMenuItemId, PluginDllFileName, ClassName, FunctionName);
+            return MenuItemId != -1;
+        }
+    }
+}

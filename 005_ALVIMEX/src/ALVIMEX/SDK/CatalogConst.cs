@@ -1,0 +1,9 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace ALVIMEX.SDK
+{
+	public class CatalogConst
+	{
+		public const string FILE_EXTENSION = ".cat";
+	}
+}

@@ -1,0 +1,8 @@
+using System.Diagnostics.CodeAnalysis;
+
+namespace ALVIMEX.SDK
+{
+	public class DicoEnum
+	{
+	}
+}
