@@ -28,7 +28,7 @@ namespace TELVETIX
         /// assigned during construction, while its SessionId property is overwritten at the start
         /// of every call. Dispose releases it through IDisposable.
         /// </summary>
-        private readonly ALVIMEX.SDK.Catalog _catalog;
+        private readonly ALVIMEX.SDK.Catalog _catalog = new ALVIMEX.SDK.Catalog();
 
         /// <summary>
         /// Starts a new catalog from a base catalog file. Measurement and CatalogType arrive as

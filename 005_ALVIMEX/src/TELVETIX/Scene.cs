@@ -27,7 +27,7 @@ namespace TELVETIX
         /// <summary>
         /// Le Kernel de dessin
         /// </summary>
-        private readonly ALVIMEX.SDK.Scene _scene = null;
+        private readonly ALVIMEX.SDK.Scene _scene = new ALVIMEX.SDK.Scene();
 
         /// <summary>
         /// Créer une nouvelle configuration

@@ -325,7 +325,7 @@ namespace TELVETIX
         /// <summary>
         /// Every public member forwards to this inner dico and returns its result unchanged.
         /// </summary>
-        private readonly ALVIMEX.SDK.Dico _dico;
+        private readonly ALVIMEX.SDK.Dico _dico = new ALVIMEX.SDK.Dico();
 
         /// <summary>
         /// Boolean results are marshalled as one-byte values for COM callers.

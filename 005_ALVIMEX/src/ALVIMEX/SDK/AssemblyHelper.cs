@@ -58,6 +58,31 @@ namespace ALVIMEX.SDK
 
         #region CHARGEMENT ET DECHARGEMENT
 
+        /// <summary>
+        /// Resolves an assembly that a loaded add-in references: one already loaded through this
+        /// helper, else a file of that name beside the add-ins loaded so far or beside this SDK.
+        /// </summary>
+        private static Assembly currentDomain_AssemblyResolve(object sender, ResolveEventArgs args)
+        {
+            string shortName = new AssemblyName(args.Name).Name;
+            List<string> folders = new List<string>();
+            foreach (KeyValuePair<string, AssemblyAndObject> entry in _assemblyDict)
+            {
+                if (entry.Value != null && entry.Value.m_assembly != null && entry.Value.m_assembly.GetName().Name == shortName)
+                    return entry.Value.m_assembly;
+                if (File.Exists(entry.Key))
+                    folders.Add(Path.GetDirectoryName(Path.GetFullPath(entry.Key)));
+            }
+            folders.Add(Path.GetDirectoryName(AssemblyCodeBase()));
+            foreach (string folder in folders)
+            {
+                string file = Path.Combine(folder, shortName + ".dll");
+                if (File.Exists(file))
+                    return Assembly.LoadFrom(file);
+            }
+            return null;
+        }
+
         public static string AssemblyCodeBase()
         {
             // CodeBase is a file URI with percent-escapes. UriBuilder.Path takes its path part,

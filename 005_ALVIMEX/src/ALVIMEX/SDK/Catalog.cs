@@ -7,7 +7,7 @@ using System.Runtime.InteropServices;
 namespace ALVIMEX.SDK
 {
     [ComVisible(true), Guid("B733E769-A9C3-4242-AC9D-1A288A062502")]
-    public class Catalog : SessionHolder
+    public partial class Catalog : SessionHolder
     {
     }
 };

@@ -5,7 +5,7 @@ namespace ALVIMEX.SDK
 {
     //== ALVIMEX.SDK.Dico
     [ComVisible(true), GuidAttribute("FB6694D4-40AC-49C2-9BF8-0FB4D38462A7")]
-    public class Dico : SessionHolder
+    public partial class Dico : SessionHolder
     {
 
     };

@@ -153,10 +153,10 @@ namespace ALVIMEX.SDK
 
         #region private data
         public bool _logOn;
-        private Int64 _sessionId = 0;
+        internal Int64 _sessionId = 0;
         private List<String2DV> _str = new List<String2DV>();
         private List<object> _params = new List<object>();
-        private unsafe SByte* _caller = null;
+        internal unsafe SByte* _caller = null;
         private StringWrapper stringResult = new StringWrapper();
         #endregion
 

@@ -62,9 +62,21 @@ namespace ALVIMEX.SDK
                     optionalSourceFilename,
                     compilerResults.Errors[0]));
                 compileErrors.Data["Errors"] = compilerResults.Errors;
+                throw compileErrors;
             }
 
             return compilerResults.CompiledAssembly;
+        }
+
+        /// <summary>
+        /// Compiles a plugin source file; Auto picks the language from the file's extension.
+        /// </summary>
+        public static Assembly CompilePluginFromFile(string filename, Language language)
+        {
+            if (language == Language.Auto)
+                language = filename.EndsWith(sm_vbFileDefaultExtension) ? Language.VisualBasic : Language.CSharp;
+
+            return CompilePlugin(File.ReadAllText(filename), language, filename);
         }
 
         public static bool CanBeCompiledToAssembly(string filename)

@@ -386,7 +386,7 @@ namespace ALVIMEX.SDK
 
             // Keys compare both strings ordinally and case-sensitively, so the same file under a
             // differently spelled path counts as a different plugin.
-            return m_pluginInstances.TryGetValue(key, out pluginInstance);
+            return m_pluginInstances.TryGetValue(key, out pluginInstance) && pluginInstance != null;
         }
 
         public class EmptyClassToForceAssemblyLoadToDomain

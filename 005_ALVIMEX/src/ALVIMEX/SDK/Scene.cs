@@ -5,7 +5,7 @@ namespace ALVIMEX.SDK
 {
     //== ALVIMEX.SDK.Scene
     [ComVisible(true), Guid("932E6D13-715A-4936-B233-24114737B884")]
-    public class Scene : SessionHolder
+    public partial class Scene : SessionHolder
     {
 
     };

@@ -49,7 +49,7 @@ namespace ALVIMEX.SDK
         /// <summary>
         /// Until SessionId is assigned, validity depends on whether DEFAULT_SESSION_ID equals 0.
         /// </summary>
-        protected Int64 _sessionId = 0;
+        protected internal Int64 _sessionId = 0;
         protected readonly ParamList p = new ParamList();
         #endregion
 
