@@ -71,20 +71,28 @@ namespace ALVIMEX.SDK
             }
         }
 
+        /// <summary>The first open session, which one more user now holds; 0 when there is none.</summary>
         public long FirstSession()
         {
             lock (_sessions)
             {
-                foreach (long id in _sessions.Keys)
-                    return id;
+                foreach (Session session in _sessions.Values)
+                {
+                    session.Users++;
+                    return session.Id;
+                }
                 return 0;
             }
         }
 
+        /// <summary>One user of the session lets it go; the last one closes it.</summary>
         public void FreeSession(long id)
         {
             lock (_sessions)
             {
+                Session session;
+                if (!_sessions.TryGetValue(id, out session) || --session.Users > 0)
+                    return;
                 _sessions.Remove(id);
                 List<int> blocks = new List<int>();
                 foreach (KeyValuePair<int, CallParams> block in _callParams)
@@ -188,6 +196,8 @@ namespace ALVIMEX.SDK
 
         public HostModel Host { get; private set; }
         public long Id { get; private set; }
+        /// <summary>How many holders use the session (APP_Alloc, then each APP_UseTheFirstSession).</summary>
+        public int Users { get; set; } = 1;
         public string IniFileNameWithoutPath { get; private set; }
         /// <summary>Three-letter language code, e.g. "FRA".</summary>
         public string Language { get; set; }
