@@ -8,7 +8,7 @@ using System.Windows.Forms;
 namespace zenrevex
 {
 	[StandardModule]
-	internal sealed class TTvigdev_Module1
+	internal sealed partial class TTvigdev_Module1
 	{
 		public static bool GbOk;
 		public static Form1 fForm1 = new Form1();

@@ -1,0 +1,58 @@
+// Tests of zenrevex (part 002): how it fills the quote's "Vignette" tables, reaching the running
+// Word as the plugin does (Interaction.GetObject). Form1 is built with the plugin's module, so
+// these tests need a display (xvfb-run).
+using System;
+using System.IO;
+using Microsoft.VisualBasic;
+using Xunit;
+
+namespace ALVIMEX.Tests
+{
+    public class ZenrevexTests
+    {
+        private static void SetModule(string field, object value)
+        {
+            typeof(zenrevex.Plugin).Assembly.GetType("zenrevex.TTvigdev_Module1").GetField(field).SetValue(null, value);
+        }
+
+        [Fact]
+        public void VignetteCellsTakeThePictureOfTheirReferenceAndHandingThenTheFilesGo()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "zenrevex_" + Guid.NewGuid().ToString("N"));
+            string folder = Path.Combine(dir, "bmp", "VIGNETTES");
+            Directory.CreateDirectory(folder);
+            File.WriteAllBytes(Path.Combine(folder, "ZENREVEX_A_21G.jpg"), new byte[] { 1, 2, 3 });
+            File.WriteAllBytes(Path.Combine(folder, "ZENREVEX_C3.jpg"), new byte[] { 4, 5 });
+
+            Word.Document quote = new Word.ApplicationClass().Documents.Add();
+            string[][] first = { new[] { "Vignette", "Désignation", "Qté", "F." }, new[] { "A/1", "Meuble", "1", "G" }, new[] { "B2", "Porte", "1", "D" } };
+            string[][] second = { new[] { "Total", "Vignette", "Prix" }, new[] { "", "C3", "10" } };
+            foreach (string[][] rows in new[] { first, second })
+            {
+                Word.Table table = quote.Tables.Add(rows.Length, rows[0].Length);
+                for (int r = 0; r < rows.Length; r++)
+                    for (int c = 0; c < rows[r].Length; c++)
+                        table.Cell(r + 1, c + 1).Range.Text = rows[r][c];
+            }
+
+            SetModule("GsAppPath", dir);
+            SetModule("GsImageFileName", folder);
+            zenrevex.Plugin plugin = new zenrevex.Plugin();
+            plugin.oAppWord = Interaction.GetObject("", "Word.Application");
+            plugin.PlacePictureToDocWord(3);
+            plugin.DeletePicture();
+
+            string saved = Path.Combine(dir, "quote.txt");
+            quote.SaveAs(saved);
+            string[] lines = File.ReadAllLines(saved);
+            // Référence "A/1" + ferrage G (colonne F.) : le "/" devient "_2" dans le nom du fichier.
+            Assert.Equal("[image ZENREVEX_A_21G.jpg, 3 bytes]\tMeuble\t1\tG", lines[1]);
+            // Pas de vignette exportée pour B2 + D : la cellule reste vide.
+            Assert.Equal("\tPorte\t1\tD", lines[2]);
+            // Colonne "Vignette" en 2e position, sans colonne F.
+            Assert.Equal("\t[image ZENREVEX_C3.jpg, 2 bytes]\t10", lines[5]);
+            Assert.Empty(Directory.GetFiles(folder));
+            Assert.Contains("Insertion impossible", File.ReadAllText(Path.Combine(dir, "ZenreVex.log")));
+        }
+    }
+}
