@@ -13,5 +13,40 @@ namespace ALVIMEX.SDK
         {
             return EngineCall.Run(p, _sessionId, "LoadDocs", s => s.LoadDocs(fileName), fileName);
         }
+
+        /// <summary>Starts a session from a call-params block and binds this appli to it; answers its id, 0 for a block the host never issued.</summary>
+        public long StartSessionFromCallParams(int callParamsBlock)
+        {
+            long id = HostModel.Instance.StartSessionFromCallParams(callParamsBlock);
+            if (id != 0)
+                SetSessionId(id);
+            return id;
+        }
+
+        /// <summary>Three-letter language code of the session, e.g. "FRA".</summary>
+        public string GetLanguage()
+        {
+            return EngineCall.Run(p, _sessionId, "GetLanguage", s => s.Language);
+        }
+
+        public bool SetLanguage(string languageCode)
+        {
+            return EngineCall.Run(p, _sessionId, "SetLanguage", s => s.SetLanguage(languageCode), languageCode);
+        }
+
+        /// <summary>Ends the session started from a call-params block (never the host's own) and unbinds this appli.</summary>
+        public bool EndSession()
+        {
+            bool ended = EngineCall.Run(p, _sessionId, "EndSession", s => s.Host.EndSession(s.Id));
+            if (ended)
+                SetSessionId(0);
+            return ended;
+        }
+
+        /// <summary>Handle of the host's main window named by the session's call-params block.</summary>
+        public long GetCallParamsWindow()
+        {
+            return EngineCall.Run(p, _sessionId, "GetCallParamsWindow", s => s.CallParamsWindow());
+        }
     }
 }

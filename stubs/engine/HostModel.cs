@@ -95,6 +95,31 @@ namespace ALVIMEX.SDK
             }
         }
 
+        /// <summary>Hands out a session from a call-params block, as the running host does: a new id over the scene,
+        /// catalog and dico of the session that issued the block; 0 for a block the host never issued.</summary>
+        public long StartSessionFromCallParams(int block)
+        {
+            lock (_sessions)
+            {
+                long issuer = SessionFromCallParams(block);
+                if (issuer == 0)
+                    return 0;
+                long id = _nextSession++;
+                _sessions[id] = new Session(GetSession(issuer), id, block);
+                return id;
+            }
+        }
+
+        /// <summary>Ends a session handed out from a call-params block; never one of the host's own sessions.</summary>
+        public bool EndSession(long id)
+        {
+            Session session = GetSession(id);
+            if (session == null || session.CallParamsBlock == 0)
+                return false;
+            FreeSession(id);
+            return true;
+        }
+
         /// <summary>The session with this id, or null when the host has none.</summary>
         public Session GetSession(long id)
         {
