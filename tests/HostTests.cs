@@ -3,6 +3,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Text.RegularExpressions;
 using ALVIMEX.SDK;
 using Xunit;
@@ -36,12 +37,12 @@ namespace TestPlugin
     }
 }";
 
-        private static string RunHost(string spaceIni, string commands)
+        internal static string RunHost(string spaceIni, string commands, Action<string> inspect = null, params string[] files)
         {
             string folder = Path.Combine(Path.GetTempPath(), "HostTests_" + Guid.NewGuid().ToString("N"));
             string bin = Path.GetDirectoryName(typeof(Appli).Assembly.Location);
             Directory.CreateDirectory(folder);
-            foreach (string file in new[] { "Host.exe", "ALVIMEX.SDK.dll", "Sample.scn" })
+            foreach (string file in new[] { "Host.exe", "ALVIMEX.SDK.dll", "Sample.scn", "Word.dll" }.Concat(files))
                 File.Copy(Path.Combine(bin, file), Path.Combine(folder, file));
             File.WriteAllText(Path.Combine(folder, "SPACE.INI"), spaceIni);
             File.WriteAllText(Path.Combine(folder, "TestPlugin.cs"), TestPlugin);
@@ -56,6 +57,8 @@ namespace TestPlugin
                 host.StandardInput.Close();
                 string output = host.StandardOutput.ReadToEnd();
                 Assert.True(host.WaitForExit(120000), output);
+                if (inspect != null)
+                    inspect(folder);
                 Directory.Delete(folder, true);
                 return output;
             }

@@ -3,6 +3,7 @@
 // these tests need a display (xvfb-run).
 using System;
 using System.IO;
+using System.Text.RegularExpressions;
 using Microsoft.VisualBasic;
 using Xunit;
 
@@ -10,6 +11,36 @@ namespace ALVIMEX.Tests
 {
     public class ZenrevexTests
     {
+        [Fact]
+        public void StartUpCheckLeavesSpaceIniAsItIsWhenZenrevexComesFirst()
+        {
+            const string spaceIni = "[Plugins]\r\nzenrevex.dll=\r\nother.dll=0\r\n";
+            string output = HostTests.RunHost(spaceIni, "quit\n", folder =>
+            {
+                Assert.Equal(spaceIni, File.ReadAllText(Path.Combine(folder, "SPACE.INI")));
+                Assert.Contains("Lancement InSitu", File.ReadAllText(Path.Combine(folder, "ZenreVex.log")));
+            }, "zenrevex.dll");
+            Assert.Contains("OnAppStartAfter zenrevex.dll -> True", output);
+        }
+
+        [Fact]
+        public void PrintPutsEachObjectsThumbnailInTheQuote()
+        {
+            string output = HostTests.RunHost("[Plugins]\r\nzenrevex.dll=\r\n", "print\nquit\n", folder =>
+            {
+                string[] quote = File.ReadAllLines(Path.Combine(folder, "Sample.quote.txt"));
+                // The wall has no catalog: the white placeholder; the units: their exported image (reference + handing).
+                Assert.StartsWith("[image ZENREVEX_WALL.jpg, ", quote[1]);
+                Assert.StartsWith("[image ZENREVEX_B60G.jpg, ", quote[2]);
+                Assert.StartsWith("[image ZENREVEX_W60D.jpg, ", quote[3]);
+                string log = File.ReadAllText(Path.Combine(folder, "ZenreVex.log"));
+                Assert.Contains("Vignette blanche car pas de nom", log);
+                Assert.Equal(2, Regex.Matches(log, "Export image ok").Count);
+                Assert.Empty(Directory.GetFiles(Path.Combine(folder, "bmp", "VIGNETTES")));
+            }, "zenrevex.dll");
+            Assert.Contains("OnFilePrintWordDocGenerated zenrevex.dll -> True", output);
+        }
+
         private static void SetModule(string field, object value)
         {
             typeof(zenrevex.Plugin).Assembly.GetType("zenrevex.TTvigdev_Module1").GetField(field).SetValue(null, value);

@@ -291,7 +291,7 @@ namespace zenrevex
                     }
                     else
                     {
-                        zenrevex.My.Resources.Resources.VIG_WHITE.Save(TTvigdev_Module1.GsImageFileName + LsRef + TTvigdev_Module1.GsImageFileExtension);
+                        using (System.IO.Stream vignette = System.IO.File.Create(TTvigdev_Module1.GsImageFileName + LsRef + TTvigdev_Module1.GsImageFileExtension)) zenrevex.My.Resources.Resources.VIG_WHITE.Save(vignette, System.Drawing.Imaging.ImageFormat.Png);
                         WriteInfoToLog("Export", TTvigdev_Module1.GsImageFileName + LsRef + TTvigdev_Module1.GsImageFileExtension, "Vignette blanche car pas de nom\r\n");
                     }
                 }

@@ -286,16 +286,20 @@ namespace ALVIMEX.SDK
                         g.DrawPolygon(pen, pixels(outline));
                 }
                 ImageCodecInfo jpeg = ImageCodecInfo.GetImageEncoders().FirstOrDefault(c => c.FormatID == ImageFormat.Jpeg.Guid);
-                if (format.Equals(ImageFormat.Jpeg) && jpeg != null && jpegQuality > 0 && jpegQuality <= 100)
+                // Written through a stream, so that the file name follows System.IO's rules (backslash paths).
+                using (Stream file = File.Create(fileName))
                 {
-                    using (EncoderParameters parameters = new EncoderParameters(1))
+                    if (format.Equals(ImageFormat.Jpeg) && jpeg != null && jpegQuality > 0 && jpegQuality <= 100)
                     {
-                        parameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)jpegQuality);
-                        bitmap.Save(fileName, jpeg, parameters);
+                        using (EncoderParameters parameters = new EncoderParameters(1))
+                        {
+                            parameters.Param[0] = new EncoderParameter(System.Drawing.Imaging.Encoder.Quality, (long)jpegQuality);
+                            bitmap.Save(file, jpeg, parameters);
+                        }
                     }
+                    else
+                        bitmap.Save(file, format);
                 }
-                else
-                    bitmap.Save(fileName, format);
             }
             return true;
         }
