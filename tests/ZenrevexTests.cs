@@ -3,6 +3,9 @@
 // these tests need a display (xvfb-run).
 using System;
 using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
 using System.Text.RegularExpressions;
 using Microsoft.VisualBasic;
 using Xunit;
@@ -44,6 +47,42 @@ namespace ALVIMEX.Tests
         private static void SetModule(string field, object value)
         {
             typeof(zenrevex.Plugin).Assembly.GetType("zenrevex.TTvigdev_Module1").GetField(field).SetValue(null, value);
+        }
+
+        [Fact]
+        public void ABlockTheHostNeverIssuedGivesTheUnitsOfUseMessageAndNoThumbnail()
+        {
+            string dir = Path.Combine(Path.GetTempPath(), "zenrevex_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            SetModule("GsAppPath", dir);
+            SetModule("GsLanguage", "ENG");
+            Word.Table table = new Word.ApplicationClass().Documents.Add().Tables.Add(2, 1);
+            table.Cell(1, 1).Range.Text = "Vignette";
+            table.Cell(2, 1).Range.Text = "B60";
+
+            // The message is modal: close it once it shows, as a person would.
+            string caption = null;
+            Thread person = new Thread(() =>
+            {
+                for (int i = 0; i < 600 && caption == null; i++)
+                {
+                    Thread.Sleep(100);
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                        if (form.GetType().Name.Contains("MessageBox"))
+                        {
+                            caption = form.Text;
+                            form.BeginInvoke(new Action(form.Close));
+                        }
+                }
+            });
+            person.Start();
+            Assert.True(new zenrevex.Plugin().OnFilePrintWordDocGenerated(987654));
+            person.Join();
+
+            Assert.Equal("InSitu", caption);
+            Assert.Contains("Nombres : 0 :", File.ReadAllText(Path.Combine(dir, "ZenreVex.log")));
+            Assert.False(Directory.Exists(Path.Combine(dir, "bmp")));
+            Assert.Equal("B60\r\a", table.Cell(2, 1).Range.Text);
         }
 
         [Fact]
