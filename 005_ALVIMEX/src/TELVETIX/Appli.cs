@@ -17,6 +17,14 @@ namespace TELVETIX
     {
         private readonly ALVIMEX.SDK.Appli _appli = new ALVIMEX.SDK.Appli();
 
+        public Appli()
+        {
+            // The inner appli only carries the session id of each call: it lets go of the first
+            // session that its construction took.
+            ALVIMEX.SDK.Module1.APP_Free(_appli.SessionId);
+            _appli.SetSessionId(0);
+        }
+
         /// <summary>
         /// Ouvre une session à partir du bloc de paramètres d'appel
         /// </summary>
