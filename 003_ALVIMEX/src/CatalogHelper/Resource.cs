@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using ALVIMEX.SDK.SketchupEnum;
-using Sketchup = ALVIMEX.SDK.Sketchup;
 using ALVIMEX.Model;
 
 namespace ALVIMEX.CatalogHelper

@@ -1,13 +1,11 @@
 using System;
-using ALVIMEX.SDK.SceneEnum;
-using ALVIMEX.SQLHelper;
-using ALVIMEX.SDK.SketchupEnum;
-using Sketchup = ALVIMEX.SDK.Sketchup;
+using static ALVIMEX.SDK.SceneEnum;
+using ALVIMEX.FilterBuilder;
 using System.Linq;
 using ALVIMEX.StringTools;
 
-using Point = ALVIMEX.Maths.Vec3f;
-using Vec2f = ALVIMEX.Maths.Vec2f;
+using Point = ALVIMEX.Maths.Vec3d;
+using Vec2f = ALVIMEX.Maths.Vec2d;
 
 namespace ALVIMEX.Model
 {

@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using ALVIMEX.SDK.SceneEnum;
-using ALVIMEX.SQLHelper;
-using ALVIMEX.SDK.SketchupEnum;
-using Sketchup = ALVIMEX.SDK.Sketchup;
+using static ALVIMEX.SDK.SceneEnum;
+using ALVIMEX.FilterBuilder;
 using ALVIMEX.StringTools;
 namespace ALVIMEX.Model
 {
@@ -46,7 +44,7 @@ namespace ALVIMEX.Model
         {
             return new FilterClauseDict()
             {
-                { ObjectInfo.OBJINFO_USER_1, Const.LEFT_SIDE_PANEL_NAME }
+                { ObjectInfo.NAME, Const.LEFT_SIDE_PANEL_NAME }
             };
         }
 
@@ -54,7 +52,7 @@ namespace ALVIMEX.Model
         {
             return new FilterClauseDict()
             {
-                { ObjectInfo.OBJINFO_USER_1, Const.RIGHT_SIDE_PANEL_NAME }
+                { ObjectInfo.NAME, Const.RIGHT_SIDE_PANEL_NAME }
             };
         }
 
@@ -114,7 +112,7 @@ namespace ALVIMEX.Model
             {
                 foreach (Article i in articles)
 	            {
-                    if (i.IsValid()) 
+                    if (i.IsValid) 
                         this.Add(new SidePanel(i));
 	            } 
             }

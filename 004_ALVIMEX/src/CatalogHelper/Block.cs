@@ -16,7 +16,7 @@ namespace ALVIMEX.CatalogHelper
         public static bool SetScript(Catalog catalog, int lineRank, string script)
         {
             bool res = catalog.TableSetLineInfo(
-                CatalogEnum.TableId.TABLE_ID_BLOCK_DESC, 
+                CatalogEnum.TableId.BLOCKS, 
                 CATALOG_ALL_CLUSTER, lineRank, CATALOG_SCRIPT_COLUMN_INDEX, script);
             return res;
         }
@@ -26,14 +26,14 @@ namespace ALVIMEX.CatalogHelper
             if ( !GetActiveLineRank(catalog, out activeLineRank) )
                 return false;
             bool res = catalog.TableSetLineInfo(
-                CatalogEnum.TableId.TABLE_ID_BLOCK_DESC,
+                CatalogEnum.TableId.BLOCKS,
                 CATALOG_ALL_CLUSTER, activeLineRank, CATALOG_SCRIPT_COLUMN_INDEX, script);
             return res;
         }
         public static bool GetActiveLineRank(Catalog catalog, out int activeLineRank)
         {
             activeLineRank = catalog.TableGetActiveLineRank(
-                CatalogEnum.TableId.TABLE_ID_BLOCK_DESC);
+                CatalogEnum.TableId.BLOCKS);
             return (activeLineRank >= 0);
         }
         public static bool GetActiveBlockName(Catalog catalog, out string blockName)
@@ -43,7 +43,7 @@ namespace ALVIMEX.CatalogHelper
             if ( !GetActiveLineRank(catalog, out activeLineRank) )
                 return false;
             blockName = catalog.TableGetLineInfo(
-                CatalogEnum.TableId.TABLE_ID_BLOCK_DESC,
+                CatalogEnum.TableId.BLOCKS,
                 CATALOG_ALL_CLUSTER, activeLineRank, CATALOG_BLOCK_NAME_COLUMN_INDEX);
             return (!string.IsNullOrEmpty(blockName));
         }
@@ -51,11 +51,11 @@ namespace ALVIMEX.CatalogHelper
         {
             script = String.Empty;
             int activeLineRank = catalog.TableGetActiveLineRank(
-                CatalogEnum.TableId.TABLE_ID_BLOCK_DESC);
+                CatalogEnum.TableId.BLOCKS);
             if ( activeLineRank < 0 )
                 return false;
             script = catalog.TableGetLineInfo(
-                CatalogEnum.TableId.TABLE_ID_BLOCK_DESC,
+                CatalogEnum.TableId.BLOCKS,
                 CATALOG_ALL_CLUSTER, activeLineRank, CATALOG_SCRIPT_COLUMN_INDEX);
             return (!string.IsNullOrEmpty(script));
         }

@@ -123,13 +123,13 @@ namespace ALVIMEX.FilterBuilder
         {
             if (!string.IsNullOrEmpty(catalogFileName))
             {
-                Add(SceneEnum.ObjectInfo.objCatalogFileName, catalogFileName);
+                Add(SceneEnum.ObjectInfo.CATALOGFILENAME, catalogFileName);
             }
             if (!string.IsNullOrEmpty(blockCode))
             {
-                Add(SceneEnum.ObjectInfo.objItemCode, blockCode);
+                Add(SceneEnum.ObjectInfo.BLOCKCODE, blockCode);
             }
-            Add(SceneEnum.ObjectInfo.objIsPlaced, 1);
+            Add(SceneEnum.ObjectInfo.ISPLACED, 1);
         }
 
         public int CountExtended

@@ -33,7 +33,7 @@ namespace ALVIMEX.FilterBuilder
         public void BuildFromStringArray(string[] ids)
         {
             foreach (string id in ids)
-                Add(new FilterClauseList(SceneEnum.ObjectInfo.ID, Convert.ToInt32(id)));
+                Add(new FilterClauseList(SceneEnum.ObjectInfo.ID, System.Convert.ToInt32(id)));
         }
 
         public string ToFilterClause()

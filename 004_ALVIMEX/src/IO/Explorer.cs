@@ -11,13 +11,13 @@ namespace ALVIMEX.IO
     {
         public static void ShowFile(string filepath)
         {
-            if (File.Exists(filepath))
+            if (System.IO.File.Exists(filepath))
             {
                 // The quotes keep a path with spaces as a single argument.
                 var arg = "/select, \"" + filepath + "\"";
                 Process.Start("explorer.exe", arg);
             }
-            else if (Directory.Exists(filepath))
+            else if (System.IO.Directory.Exists(filepath))
             {
                 Process.Start("explorer.exe", filepath);
             }
@@ -25,7 +25,7 @@ namespace ALVIMEX.IO
 
         public static void ShowDir(string dirpath)
         {
-            if (Directory.Exists(dirpath))
+            if (System.IO.Directory.Exists(dirpath))
             {
                 Process.Start("explorer.exe", dirpath);
             }

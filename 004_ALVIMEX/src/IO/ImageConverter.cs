@@ -23,7 +23,7 @@ namespace ALVIMEX.IO
 
         public static bool EmfTopBmp(string emfPath, string rasterPath, int rasterWidth, int rasterHeight = 0, bool deleteExisting = true)
         {
-            if (!File.Exists(emfPath))
+            if (!System.IO.File.Exists(emfPath))
             {
                 return false;
             }
@@ -33,7 +33,7 @@ namespace ALVIMEX.IO
             {
                 outputPath = System.IO.Path.ChangeExtension(emfPath, ".bmp");
             }
-            if (File.Exists(outputPath))
+            if (System.IO.File.Exists(outputPath))
             {
                 if(! deleteExisting)
                 {
@@ -77,7 +77,7 @@ namespace ALVIMEX.IO
             }
 
             img.Save(outputPath);
-            return File.Exists(outputPath);
+            return System.IO.File.Exists(outputPath);
         }
     }
 }

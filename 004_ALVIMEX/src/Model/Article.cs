@@ -104,14 +104,14 @@ namespace ALVIMEX.Model
             filterIsValidPlaced.Add(SDK.SceneEnum.ObjectInfo.ISVALID, true);
 
             FilterBuilder.FilterClauseDict filterObjectId = new FilterBuilder.FilterClauseDict();
-            filterObjectId.Add(SDK.SceneEnum.ObjectInfo.UID_PARENT, -1);
-            filterObjectId.Add(SDK.SceneEnum.ObjectInfo.UID_HOST, -1);
+            filterObjectId.Add(SDK.SceneEnum.ObjectInfo.PARENTID, -1);
+            filterObjectId.Add(SDK.SceneEnum.ObjectInfo.HOSTID, -1);
 
 
             FilterBuilder.FilterClauseDict filterOrObjectId = new FilterBuilder.FilterClauseDict();
             filterOrObjectId.LogicalOperator = "OR";
-            filterOrObjectId.Add(SDK.SceneEnum.ObjectInfo.UID_PARENT, ObjectId);
-            filterOrObjectId.Add(SDK.SceneEnum.ObjectInfo.UID_HOST, ObjectId);
+            filterOrObjectId.Add(SDK.SceneEnum.ObjectInfo.PARENTID, ObjectId);
+            filterOrObjectId.Add(SDK.SceneEnum.ObjectInfo.HOSTID, ObjectId);
 
             string where = string.Empty; 
 
@@ -257,7 +257,7 @@ namespace ALVIMEX.Model
         Description("CatalogName")]
         public string CatalogName
         {
-            get { return GetStringInfo(SDK.SceneEnum.ObjectInfo.CATALOGREF); }
+            get { return GetStringInfo(SDK.SceneEnum.ObjectInfo.CATALOGNAME); }
         }
 
 
@@ -265,7 +265,7 @@ namespace ALVIMEX.Model
         Description("CatalogFileName")]
         public string CatalogFileName
         {
-            get { return GetStringInfo(SDK.SceneEnum.ObjectInfo.FILENAME); }
+            get { return GetStringInfo(SDK.SceneEnum.ObjectInfo.CATALOGFILENAME); }
         }
 
         [Category("Catalog"),
@@ -281,7 +281,7 @@ namespace ALVIMEX.Model
         {
             get
             {
-                int parent_id = GetInteger32Info(SDK.SceneEnum.ObjectInfo.UID_PARENT);
+                int parent_id = GetInteger32Info(SDK.SceneEnum.ObjectInfo.PARENTID);
                 if (parent_id == -1)
                     return null;
 
@@ -298,7 +298,7 @@ namespace ALVIMEX.Model
         {
             get
             {
-                int host_id = GetInteger32Info(SDK.SceneEnum.ObjectInfo.UID_HOST);
+                int host_id = GetInteger32Info(SDK.SceneEnum.ObjectInfo.HOSTID);
                 
                 if (host_id == -1)
                     return null;
@@ -309,7 +309,7 @@ namespace ALVIMEX.Model
             set
             {
                 if (ObjectId != value.ObjectId )
-                    SetStringInfo(SDK.SceneEnum.ObjectInfo.UID_HOST, value.ObjectId.ToString());
+                    SetStringInfo(SDK.SceneEnum.ObjectInfo.HOSTID, value.ObjectId.ToString());
             }
         }
 
@@ -324,7 +324,7 @@ namespace ALVIMEX.Model
         Description("Heading")]
         public string Heading
         {
-            get { return GetStringInfo(SDK.SceneEnum.ObjectInfo.HEADINGREF); }
+            get { return GetStringInfo(SDK.SceneEnum.ObjectInfo.HEADINGNAME); }
         }
 
         [Category("Bloc"),
@@ -375,7 +375,7 @@ namespace ALVIMEX.Model
         Description("SubType")]
         public int SubType
         {
-            get { return GetInteger32Info(SDK.SceneEnum.ObjectInfo.DESCSTYLE); }
+            get { return GetInteger32Info(SDK.SceneEnum.ObjectInfo.SUBTYPE); }
         }
 
         [Category("Bloc"),
@@ -389,15 +389,15 @@ namespace ALVIMEX.Model
         Description("Description")]
         public string Description
         {
-            get { return GetStringInfo(SDK.SceneEnum.ObjectInfo.DESC); }
+            get { return GetStringInfo(SDK.SceneEnum.ObjectInfo.DESCRIPTION); }
         }
 
         [Category("Bloc"),
         Description("Selected")]
         public bool IsSelected
         {
-            get { return GetBooleanInfo(SDK.SceneEnum.ObjectInfo.ISSELEXT); }
-            set { SetBooleanInfo(SDK.SceneEnum.ObjectInfo.ISSELEXT, value); }
+            get { return GetBooleanInfo(SDK.SceneEnum.ObjectInfo.ISSELECTED); }
+            set { SetBooleanInfo(SDK.SceneEnum.ObjectInfo.ISSELECTED, value); }
         }
 
         [Category("Bloc"),
@@ -478,14 +478,14 @@ namespace ALVIMEX.Model
         Description("Quantity")]
         public int Quantity
         {
-            get { return GetInteger32Info(SDK.SceneEnum.ObjectInfo.QUANTITYIN); }
+            get { return GetInteger32Info(SDK.SceneEnum.ObjectInfo.QUANTITY); }
         }
 
         [Category("Article"),
         Description("Ref")]
         public string Ref
         {
-            get { return GetStringInfo(SDK.SceneEnum.ObjectInfo.ARTREF); }
+            get { return GetStringInfo(SDK.SceneEnum.ObjectInfo.REF); }
         }
 
 
@@ -494,8 +494,8 @@ namespace ALVIMEX.Model
 		Description("Handing")]
 		public string Handing
 		{
-			get { return GetStringInfo(SDK.SceneEnum.ObjectInfo.HANDINGREF); }
-			set { SetStringInfo(SDK.SceneEnum.ObjectInfo.HANDINGREF, value); }
+			get { return GetStringInfo(SDK.SceneEnum.ObjectInfo.HANDING); }
+			set { SetStringInfo(SDK.SceneEnum.ObjectInfo.HANDING, value); }
 		}
 
         [Category("Article"),
@@ -509,55 +509,55 @@ namespace ALVIMEX.Model
         Description("CodeNoDoublons")]
         public string CodeNoDoublons
         {
-            get { return GetStringInfo(SDK.SceneEnum.ObjectInfo.ITEMREF); }
+            get { return GetStringInfo(SDK.SceneEnum.ObjectInfo.CODE); }
         }
 
         [Category("Article"),
         Description("DimensionX")]
         public double DimensionX
         {
-            get { return GetObjectInfo(SDK.SceneEnum.ObjectInfo.OBJECTDIMX_IN, 1.0 / Millimeter2CatalogCoeff); }
-            set { SetObjectInfo(SDK.SceneEnum.ObjectInfo.OBJECTDIMX_IN, value, Millimeter2CatalogCoeff); }
+            get { return GetObjectInfo(SDK.SceneEnum.ObjectInfo.DIMX, 1.0 / Millimeter2CatalogCoeff); }
+            set { SetObjectInfo(SDK.SceneEnum.ObjectInfo.DIMX, value, Millimeter2CatalogCoeff); }
         }
 
         [Category("Article"),
         Description("DimensionY")]
         public double DimensionY
         {
-            get { return GetObjectInfo(SDK.SceneEnum.ObjectInfo.OBJECTDIMY_IN, 1.0 / Millimeter2CatalogCoeff); }
-            set { SetObjectInfo(SDK.SceneEnum.ObjectInfo.OBJECTDIMY_IN, value, Millimeter2CatalogCoeff); }
+            get { return GetObjectInfo(SDK.SceneEnum.ObjectInfo.DIMY, 1.0 / Millimeter2CatalogCoeff); }
+            set { SetObjectInfo(SDK.SceneEnum.ObjectInfo.DIMY, value, Millimeter2CatalogCoeff); }
         }
 
         [Category("Article"),
         Description("DimensionZ")]
         public double DimensionZ
         {
-            get { return GetObjectInfo(SDK.SceneEnum.ObjectInfo.OBJECTDIMZ_IN, 1.0 / Millimeter2CatalogCoeff); }
-            set { SetObjectInfo(SDK.SceneEnum.ObjectInfo.OBJECTDIMZ_IN, value, Millimeter2CatalogCoeff); }
+            get { return GetObjectInfo(SDK.SceneEnum.ObjectInfo.DIMZ, 1.0 / Millimeter2CatalogCoeff); }
+            set { SetObjectInfo(SDK.SceneEnum.ObjectInfo.DIMZ, value, Millimeter2CatalogCoeff); }
         }
 
         [Category("Article"),
         Description("PositionX")]
         public double PositionX
         {
-            get { return GetObjectInfo(SDK.SceneEnum.ObjectInfo.OBJECTPOSX_IN, 1.0 / Millimeter2SceneCoeff); }
-            set { SetObjectInfo(SDK.SceneEnum.ObjectInfo.OBJECTPOSX_IN, value, Millimeter2SceneCoeff); }
+            get { return GetObjectInfo(SDK.SceneEnum.ObjectInfo.POSX, 1.0 / Millimeter2SceneCoeff); }
+            set { SetObjectInfo(SDK.SceneEnum.ObjectInfo.POSX, value, Millimeter2SceneCoeff); }
         }
 
         [Category("Article"),
         Description("PositionY")]
         public double PositionY
         {
-            get { return GetObjectInfo(SDK.SceneEnum.ObjectInfo.OBJECTPOSY_IN, 1.0 / Millimeter2SceneCoeff); }
-            set { SetObjectInfo(SDK.SceneEnum.ObjectInfo.OBJECTPOSY_IN, value, Millimeter2SceneCoeff); }
+            get { return GetObjectInfo(SDK.SceneEnum.ObjectInfo.POSY, 1.0 / Millimeter2SceneCoeff); }
+            set { SetObjectInfo(SDK.SceneEnum.ObjectInfo.POSY, value, Millimeter2SceneCoeff); }
         }
 
         [Category("Article"),
         Description("PositionZ")]
         public double PositionZ
         {
-            get { return GetObjectInfo(SDK.SceneEnum.ObjectInfo.OBJECTPOSZ_IN, 1.0 / Millimeter2SceneCoeff); }
-            set { SetObjectInfo(SDK.SceneEnum.ObjectInfo.OBJECTPOSZ_IN, value, Millimeter2SceneCoeff); }
+            get { return GetObjectInfo(SDK.SceneEnum.ObjectInfo.POSZ, 1.0 / Millimeter2SceneCoeff); }
+            set { SetObjectInfo(SDK.SceneEnum.ObjectInfo.POSZ, value, Millimeter2SceneCoeff); }
         }
 
         [Category("Article"),
@@ -568,8 +568,8 @@ namespace ALVIMEX.Model
         Description("Angle")]
         public double AngleOXY
         {
-            get { return GetDoubleInfo(SDK.SceneEnum.ObjectInfo.OBJECTROTXY); }
-            set { SetDoubleInfo(SDK.SceneEnum.ObjectInfo.OBJECTROTXY, value); }
+            get { return GetDoubleInfo(SDK.SceneEnum.ObjectInfo.ANGLEXY); }
+            set { SetDoubleInfo(SDK.SceneEnum.ObjectInfo.ANGLEXY, value); }
         }
 
         [Category("Article"),
@@ -678,7 +678,7 @@ namespace ALVIMEX.Model
         {
             get
             {
-                Articles articles = GetSubObjectList();
+                Articles articles = GetSubObjectList(string.Empty);
                 return articles.Count > 0 ? articles : null;
             }
         }
@@ -805,35 +805,35 @@ namespace ALVIMEX.Model
         private Maths.Vec3i GetInternalDimension()
         {
             Maths.Vec3i internalDimension = new Maths.Vec3i();
-            internalDimension.xi = GetInteger32Info(SDK.SceneEnum.ObjectInfo.OBJECTDIMX_IN);
-            internalDimension.yi = GetInteger32Info(SDK.SceneEnum.ObjectInfo.OBJECTDIMY_IN);
-            internalDimension.zi = GetInteger32Info(SDK.SceneEnum.ObjectInfo.OBJECTDIMZ_IN);
+            internalDimension.xi = GetInteger32Info(SDK.SceneEnum.ObjectInfo.DIMX);
+            internalDimension.yi = GetInteger32Info(SDK.SceneEnum.ObjectInfo.DIMY);
+            internalDimension.zi = GetInteger32Info(SDK.SceneEnum.ObjectInfo.DIMZ);
 
             return internalDimension;
         }
 
         private void SetInternalDimension(Maths.Vec3i internalDimension)
         {
-            SetInteger32Info(SDK.SceneEnum.ObjectInfo.OBJECTDIMX_IN, internalDimension.xi);
-            SetInteger32Info(SDK.SceneEnum.ObjectInfo.OBJECTDIMY_IN, internalDimension.yi);
-            SetInteger32Info(SDK.SceneEnum.ObjectInfo.OBJECTDIMZ_IN, internalDimension.zi);
+            SetInteger32Info(SDK.SceneEnum.ObjectInfo.DIMX, internalDimension.xi);
+            SetInteger32Info(SDK.SceneEnum.ObjectInfo.DIMY, internalDimension.yi);
+            SetInteger32Info(SDK.SceneEnum.ObjectInfo.DIMZ, internalDimension.zi);
         }
 
         private Maths.Vec3i GetInternalPosition()
         {
             Maths.Vec3i internalPosition = new Maths.Vec3i();
-            internalPosition.xi = GetInteger32Info(SDK.SceneEnum.ObjectInfo.OBJECTPOSX_IN);
-            internalPosition.yi = GetInteger32Info(SDK.SceneEnum.ObjectInfo.OBJECTPOSY_IN);
-            internalPosition.zi = GetInteger32Info(SDK.SceneEnum.ObjectInfo.OBJECTPOSZ_IN);
+            internalPosition.xi = GetInteger32Info(SDK.SceneEnum.ObjectInfo.POSX);
+            internalPosition.yi = GetInteger32Info(SDK.SceneEnum.ObjectInfo.POSY);
+            internalPosition.zi = GetInteger32Info(SDK.SceneEnum.ObjectInfo.POSZ);
 
             return internalPosition;
         }
 
         private void SetInternalPosition(Maths.Vec3i internalPosition)
         {
-            SetInteger32Info(SDK.SceneEnum.ObjectInfo.OBJECTPOSX_IN, internalPosition.xi);
-            SetInteger32Info(SDK.SceneEnum.ObjectInfo.OBJECTPOSY_IN, internalPosition.yi);
-            SetInteger32Info(SDK.SceneEnum.ObjectInfo.OBJECTPOSZ_IN, internalPosition.zi);
+            SetInteger32Info(SDK.SceneEnum.ObjectInfo.POSX, internalPosition.xi);
+            SetInteger32Info(SDK.SceneEnum.ObjectInfo.POSY, internalPosition.yi);
+            SetInteger32Info(SDK.SceneEnum.ObjectInfo.POSZ, internalPosition.zi);
         }
 
         #endregion
@@ -996,12 +996,12 @@ namespace ALVIMEX.Model
         public Articles GetChildren(string filterClause = "")
         {
             FilterBuilder.FilterClauseDict filterObjectId = new FilterBuilder.FilterClauseDict();
-            filterObjectId.Add(SDK.SceneEnum.ObjectInfo.UID_HOST, -1);
+            filterObjectId.Add(SDK.SceneEnum.ObjectInfo.HOSTID, -1);
             filterObjectId.SetFilterClause(filterClause);
 
             FilterBuilder.FilterClauseDict filterByHost = new FilterBuilder.FilterClauseDict();
             filterByHost.ComparisonOperator = "<>";
-            filterByHost.Add(SDK.SceneEnum.ObjectInfo.UID_PARENT, -1);
+            filterByHost.Add(SDK.SceneEnum.ObjectInfo.PARENTID, -1);
 
             System.Collections.Generic.List<FilterBuilder.FilterClauseDict> filters = new System.Collections.Generic.List<FilterBuilder.FilterClauseDict>();
             filters.Add(filterObjectId);
@@ -1018,12 +1018,12 @@ namespace ALVIMEX.Model
         public Articles GetHostedList(string filterClause = "")
         {
             FilterBuilder.FilterClauseDict filterObjectId = new FilterBuilder.FilterClauseDict();
-            filterObjectId.Add(SDK.SceneEnum.ObjectInfo.UID_PARENT, -1);
+            filterObjectId.Add(SDK.SceneEnum.ObjectInfo.PARENTID, -1);
             filterObjectId.Add(SDK.SceneEnum.ObjectInfo.ISVALID, 1);
 
             FilterBuilder.FilterClauseDict filterByHost = new FilterBuilder.FilterClauseDict();
             filterByHost.ComparisonOperator = "<>";
-            filterByHost.Add(SDK.SceneEnum.ObjectInfo.UID_HOST, -1);
+            filterByHost.Add(SDK.SceneEnum.ObjectInfo.HOSTID, -1);
 
             System.Collections.Generic.List<FilterBuilder.FilterClauseDict> filters = new System.Collections.Generic.List<FilterBuilder.FilterClauseDict>();
             filters.Add(filterObjectId);

@@ -57,9 +57,9 @@ namespace ALVIMEX.Model
 
         public Articles(AppliComponent appli, FilterClauseDict catalogfilter, string catalogcode)
         {
-            catalogfilter.Add(SceneEnum.ObjectInfo.OI_OBJECTTYPE, catalogcode);
-            catalogfilter.Add(SceneEnum.ObjectInfo.OI_FLAGARTICLE, "1");
-            catalogfilter.Add(SceneEnum.ObjectInfo.OI_FLAGVISIBLE, "1");
+            catalogfilter.Add(SceneEnum.ObjectInfo.CATALOGCODE, catalogcode);
+            catalogfilter.Add(SceneEnum.ObjectInfo.ISINCATALOG, "1");
+            catalogfilter.Add(SceneEnum.ObjectInfo.ISPLACED, "1");
 
             string ids = appli.Scene.SceneGetObjectIdList(null, catalogfilter.ToFilterClause());
 
@@ -69,8 +69,8 @@ namespace ALVIMEX.Model
         public Articles(AppliComponent appli, string catalogFileName, string blockRef) // Build articles from catalog filename and block reference
         {
             FilterClauseDict filter = new FilterClauseDict();
-            filter.Add(SceneEnum.ObjectInfo.OI_FILENAME, catalogFileName);
-            filter.Add(SceneEnum.ObjectInfo.OI_BASEPNTREF, blockRef);
+            filter.Add(SceneEnum.ObjectInfo.CATALOGFILENAME, catalogFileName);
+            filter.Add(SceneEnum.ObjectInfo.BLOCKCODE, blockRef);
             string ids = appli.Scene.SceneGetObjectIdList(null, filter.ToFilterClause());
             BuildFromIds(appli, ids);
 

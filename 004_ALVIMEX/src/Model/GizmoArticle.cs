@@ -1,6 +1,6 @@
 using ALVIMEX.Maths;
 using ALVIMEX.SDKComponent;
-using ALVIMEX.SDK.SceneEnum;
+using static ALVIMEX.SDK.SceneEnum;
 
 namespace ALVIMEX.Model
 {

@@ -1,6 +1,6 @@
 using ALVIMEX.Maths;
 using ALVIMEX.SDKComponent;
-using ALVIMEX.SDK.SceneEnum;
+using static ALVIMEX.SDK.SceneEnum;
 using ALVIMEX.FilterBuilder;
 using System.ComponentModel;
 
@@ -39,13 +39,13 @@ namespace ALVIMEX.Model
 
       // First level
       FilterClauseDict filter = new FilterClauseDict();
-      filter.Add(ObjectInfo.objlevel, -1);
+      filter.Add(ObjectInfo.PARENTID, -1);
 
       Articles filteredArticles = articles.Filtered(filter.ToFilterClause());
 
       // Sorted by POSX
       FilterClauseDict orderBy = new FilterClauseDict();
-      orderBy.Add(ObjectInfo.posx, sortingAscOrDesc);
+      orderBy.Add(ObjectInfo.POSX, sortingAscOrDesc);
 
       Articles sortedArticles = filteredArticles.Sort(orderBy.ToOrderByClause());
 

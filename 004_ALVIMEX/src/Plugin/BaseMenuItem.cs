@@ -1,5 +1,5 @@
 #region Using directives
-using ALVIMEX.SDK.AppliEnum;
+using static ALVIMEX.SDK.AppliEnum;
 using ALVIMEX.SDK;
 #endregion
 
@@ -33,8 +33,8 @@ namespace ALVIMEX.Plugin
 
         public virtual void SetDefault()
         {
-            AccelControlKey = ControlKey.None;
-            AccelKeyCode = VirtualKeyCode.None;
+            AccelControlKey = ControlKey.CK_NONE;
+            AccelKeyCode = VirtualKeyCode.VirtualKey_NONE;
             MenuItemId = -1;
         }
         public virtual bool IsValid()
@@ -44,7 +44,7 @@ namespace ALVIMEX.Plugin
 
         public bool Remove(Appli appli)
         {
-            return appli.DeleteMenuItemFromId(MenuItemId, MenuItemModifier.None);
+            return appli.DeleteMenuItemFromId(MenuItemId, MenuItemModifier.CMDID);
         }
 
         public bool Enable(Appli appli, bool bEnable)

@@ -40,7 +40,7 @@ namespace ALVIMEX.Plugin {
             if (CurrentAppli == null || CurrentAppli.IsUnknown())
             {
                 CurrentAppli = new AppliComponent();
-                CurrentAppli.Scene.ViewSetMode(ALVIMEX.SDK.SceneEnum.ViewMode.View3D);
+                CurrentAppli.Scene.ViewSetMode(ALVIMEX.SDK.SceneEnum.ViewMode.VECTWIRE);
             }
 
             AppDomain currentDomain = AppDomain.CurrentDomain;

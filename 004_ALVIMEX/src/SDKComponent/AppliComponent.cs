@@ -44,7 +44,7 @@ namespace ALVIMEX.SDKComponent
             if (!String.IsNullOrEmpty(sUserIdent))
             {
                 int nRank = GetUserRankFromIdent(sUserIdent);
-                string stringRight = UserGetInfo(nRank, ALVIMEX.SDK.AppliEnum.UserInfo.USERINFO_RIGHT);
+                string stringRight = UserGetInfo(nRank, ALVIMEX.SDK.AppliEnum.UserInfo.ATTRIBUTS);
                 if (!String.IsNullOrEmpty(stringRight))
                 {
                     int right = int.Parse(stringRight, System.Globalization.NumberStyles.HexNumber);
@@ -82,7 +82,7 @@ namespace ALVIMEX.SDKComponent
         {
             get
             {
-                return SceneComponent.GetDimension(ALVIMEX.SDK.SceneEnum.SceneInfo.SCENEINFO_ViewUpperLeft_X, 1.0 / SceneComponent.Millimeter2SceneCoeff);
+                return SceneComponent.GetDimension(ALVIMEX.SDK.SceneEnum.SceneInfo.DIMX, 1.0 / SceneComponent.Millimeter2SceneCoeff);
             }
             private set
             { }
@@ -93,7 +93,7 @@ namespace ALVIMEX.SDKComponent
         {
             get
             {
-                return SceneComponent.GetDimension(ALVIMEX.SDK.SceneEnum.SceneInfo.SCENEINFO_ViewLowerRight_Y, 1.0 / SceneComponent.Millimeter2SceneCoeff);
+                return SceneComponent.GetDimension(ALVIMEX.SDK.SceneEnum.SceneInfo.DIMY, 1.0 / SceneComponent.Millimeter2SceneCoeff);
             }
             private set
             { }
@@ -107,7 +107,7 @@ namespace ALVIMEX.SDKComponent
         {
             get
             {
-                return Scene.SceneGetInfo(SDK.SceneEnum.SceneInfo.SCENEINFO_FILE);
+                return Scene.SceneGetInfo(SDK.SceneEnum.SceneInfo.FILENAMEWITHPATH);
             }
             private set
             { }
@@ -120,7 +120,7 @@ namespace ALVIMEX.SDKComponent
         {
             get
             {
-                return Scene.SceneGetInfo(SDK.SceneEnum.SceneInfo.SCENEINFO_NAME);
+                return Scene.SceneGetInfo(SDK.SceneEnum.SceneInfo.NAME);
             }
             private set
             { }
@@ -147,7 +147,7 @@ namespace ALVIMEX.SDKComponent
         {
             get
             {
-                string path = AppliGetInfo(ALVIMEX.SDK.AppliEnum.Info.APPL_EXEDIR);
+                string path = AppliGetInfo(ALVIMEX.SDK.AppliEnum.Info.EXE_DIR);
                 if (path.EndsWith(@"\"))
                 {
                     path = path.Remove(path.Length - 1);
@@ -162,7 +162,7 @@ namespace ALVIMEX.SDKComponent
         {
             get
             {
-                string exePath = AppliGetInfo(ALVIMEX.SDK.AppliEnum.Info.APPL_EXEDIR);
+                string exePath = AppliGetInfo(ALVIMEX.SDK.AppliEnum.Info.EXE_DIR);
                 string inipath = System.IO.Path.Combine(exePath, "SPACE.INI");
                 if (!String.IsNullOrEmpty(inipath)) //Cas Sdk
                     return inipath;
@@ -185,7 +185,7 @@ namespace ALVIMEX.SDKComponent
             get
             {
 
-                return AppliGetInfo(ALVIMEX.SDK.AppliEnum.Info.APPL_SCENEDIR);
+                return AppliGetInfo(ALVIMEX.SDK.AppliEnum.Info.SCENES_DIR);
             }
         }
 
@@ -195,7 +195,7 @@ namespace ALVIMEX.SDKComponent
         {
             get
             {
-                return AppliGetInfo(ALVIMEX.SDK.AppliEnum.Info.APPL_CATALOGDIR);
+                return AppliGetInfo(ALVIMEX.SDK.AppliEnum.Info.CATALOGS_DIR);
             }
         }
 
@@ -255,7 +255,7 @@ namespace ALVIMEX.SDKComponent
 
         public IWin32Window GetNativeIWin32Window()
         {
-            Int32 resourceParam = Convert.ToInt32(GetCallParamsInfo(AppliEnum.CallParamId.CALLPARAM_AppliMainWindowHandle));
+            Int32 resourceParam = Convert.ToInt32(GetCallParamsInfo(AppliEnum.CallParamId.HWND));
             IntPtr res = (IntPtr)resourceParam;
             IWin32Window win32window = Control.FromHandle(res);
 
@@ -293,7 +293,7 @@ namespace ALVIMEX.SDKComponent
             {
                 return false;
             }
-            string res = PluginGetInfo(GetPluginRankFromFileName(fileName), AppliEnum.PluginInfo.PLUGIN_InitEnable);
+            string res = PluginGetInfo(GetPluginRankFromFileName(fileName), AppliEnum.PluginInfo.IS_ENABLED);
             return ALVIMEX.StringTools.Convert.ToBoolean(res);
 
         }
@@ -304,7 +304,7 @@ namespace ALVIMEX.SDKComponent
             {
                 return false;
             }
-            string res = PluginGetInfo(GetPluginRankFromFileName(fileName), AppliEnum.PluginInfo.PLUGIN_InitState);
+            string res = PluginGetInfo(GetPluginRankFromFileName(fileName), AppliEnum.PluginInfo.IS_LOADED);
             return ALVIMEX.StringTools.Convert.ToBoolean(res);
         }
 
@@ -317,7 +317,7 @@ namespace ALVIMEX.SDKComponent
                 return false;
             }
 
-            return PluginSetInfo(GetPluginRankFromFileName(moduleName), bTrueOrFalse == true ? @"1" : @"0", AppliEnum.PluginInfo.PLUGIN_InitEnable);
+            return PluginSetInfo(GetPluginRankFromFileName(moduleName), bTrueOrFalse == true ? @"1" : @"0", AppliEnum.PluginInfo.IS_ENABLED);
         }
         #endregion
 
@@ -403,7 +403,7 @@ namespace ALVIMEX.SDKComponent
                     return sceneUnit;
                 }
 
-                string unitStr = CatalogGetInfo(catalogFileName, ALVIMEX.SDK.CatalogEnum.InfoId.CATALOGINFO_LocalCatalogUnit);
+                string unitStr = CatalogGetInfo(catalogFileName, ALVIMEX.SDK.CatalogEnum.InfoId.UNITRANK);
                 if (String.IsNullOrEmpty(unitStr))
                 {
                     myCatalogUnit2MillimeterCoefficientDict[catalogFileName] = sceneUnit;

@@ -25,17 +25,17 @@ namespace ALVIMEX.SDKComponent
 
         public static bool IsVectorial(SDK.SceneEnum.ViewMode viewMode)
         {
-            return viewMode == SDK.SceneEnum.ViewMode.VIEWMODE_2DWHITE || viewMode == SDK.SceneEnum.ViewMode.VIEWMODE_2DCOLOR ||
-                   viewMode == SDK.SceneEnum.ViewMode.VIEWMODE_2DBLACKWHITE || viewMode == SDK.SceneEnum.ViewMode.VIEWMODE_2DVIRTUAL ||
-                   viewMode == SDK.SceneEnum.ViewMode.VIEWMODE_DXF;
+            return viewMode == SDK.SceneEnum.ViewMode.TOP || viewMode == SDK.SceneEnum.ViewMode.VECTELEVATION ||
+                   viewMode == SDK.SceneEnum.ViewMode.VECTREALELEVATION || viewMode == SDK.SceneEnum.ViewMode.VECTWIRE ||
+                   viewMode == SDK.SceneEnum.ViewMode.VECTREAL;
         }
 
         public static bool IsBitmap(SDK.SceneEnum.ViewMode viewMode)
         {
-            return viewMode == SDK.SceneEnum.ViewMode.VIEWMODE_IMAGE_CARTOON || viewMode == SDK.SceneEnum.ViewMode.VIEWMODE_IMAGE_CARTOON_CONTOUR ||
-                   viewMode == SDK.SceneEnum.ViewMode.VIEWMODE_IMAGE_CLASSIC ||
-                   viewMode == SDK.SceneEnum.ViewMode.VIEWMODE_IMAGE_SHADOW || viewMode == SDK.SceneEnum.ViewMode.VIEWMODE_IMAGE_REALISM ||
-                   viewMode == SDK.SceneEnum.ViewMode.VIEWMODE_IMAGE_PHOTOREALISM;
+            return viewMode == SDK.SceneEnum.ViewMode.OGLWIRE || viewMode == SDK.SceneEnum.ViewMode.OGLHIDDENFACES ||
+                   viewMode == SDK.SceneEnum.ViewMode.OGLREAL ||
+                   viewMode == SDK.SceneEnum.ViewMode.OGLPHOTO || viewMode == SDK.SceneEnum.ViewMode.OGLPHOTOVR ||
+                   viewMode == SDK.SceneEnum.ViewMode.FINALPHOTO;
         }
 
         public static bool IsBitmapOrVectorial(SDK.SceneEnum.ViewMode viewMode)
@@ -63,7 +63,7 @@ namespace ALVIMEX.SDKComponent
         {
             get
             {
-                return GetDateTimeFromSeconds(GetInteger32Info(SDK.SceneEnum.SceneInfo.SCENEINFO_Save));
+                return GetDateTimeFromSeconds(GetInteger32Info(SDK.SceneEnum.SceneInfo.TIME_SAVE_LONG));
             }
             private set
             { }
@@ -75,7 +75,7 @@ namespace ALVIMEX.SDKComponent
         {
             get
             {
-                return GetDateTimeFromSeconds(GetInteger32Info(SDK.SceneEnum.SceneInfo.SCENEINFO_Update));
+                return GetDateTimeFromSeconds(GetInteger32Info(SDK.SceneEnum.SceneInfo.TIME_UPDATE_LONG));
             }
             private set
             { }
@@ -86,7 +86,7 @@ namespace ALVIMEX.SDKComponent
         {
             get
             {
-                return GetStringInfo(SDK.SceneEnum.SceneInfo.SCENEINFO_FILE);
+                return GetStringInfo(SDK.SceneEnum.SceneInfo.FILENAMEWITHPATH);
             }
             private set
             { }
@@ -120,7 +120,7 @@ namespace ALVIMEX.SDKComponent
         {
             get
             {
-                string divStr = SceneGetInfo(SDK.SceneEnum.SceneInfo.SCENEINFO_DenominatorUnit);
+                string divStr = SceneGetInfo(SDK.SceneEnum.SceneInfo.UNITDIVISIONSNB);
                 if (String.IsNullOrEmpty(divStr))
                     return 1.0;
                 return ALVIMEX.StringTools.Convert.ToDouble(divStr);
@@ -135,7 +135,7 @@ namespace ALVIMEX.SDKComponent
         {
             get
             {
-                string unit = SceneGetInfo(SDK.SceneEnum.SceneInfo.SCENEINFO_Unit_Current);
+                string unit = SceneGetInfo(SDK.SceneEnum.SceneInfo.UNITVALUE);
                 if (String.IsNullOrEmpty(unit))
                     return 1.0;
                 return ALVIMEX.StringTools.Convert.ToDouble(unit);
@@ -179,7 +179,7 @@ namespace ALVIMEX.SDKComponent
         {
             get
             {
-                return GetBooleanInfo(ALVIMEX.SDK.SceneEnum.SceneInfo.SCENEINFO_Modified);
+                return GetBooleanInfo(ALVIMEX.SDK.SceneEnum.SceneInfo.MODIFIED);
             }
             private set
             { }
@@ -191,7 +191,7 @@ namespace ALVIMEX.SDKComponent
         {
             get
             {
-                return SceneGetInfo(ALVIMEX.SDK.SceneEnum.SceneInfo.SCENEINFO_LanguageCode);
+                return SceneGetInfo(ALVIMEX.SDK.SceneEnum.SceneInfo.LANGUAGECODE);
             }
             private set
             { }
@@ -201,8 +201,8 @@ namespace ALVIMEX.SDKComponent
         {
             ALVIMEX.Maths.Vec2i size = new ALVIMEX.Maths.Vec2i();
 
-            size.xi = GetInteger32Info(ALVIMEX.SDK.SceneEnum.SceneInfo.SCENEINFO_ViewUpperLeft_X);
-            size.yi = GetInteger32Info(ALVIMEX.SDK.SceneEnum.SceneInfo.SCENEINFO_ViewLowerRight_Y);
+            size.xi = GetInteger32Info(ALVIMEX.SDK.SceneEnum.SceneInfo.DIMX);
+            size.yi = GetInteger32Info(ALVIMEX.SDK.SceneEnum.SceneInfo.DIMY);
 
             return size;
 
@@ -210,8 +210,8 @@ namespace ALVIMEX.SDKComponent
 
         private void SetInternalDimension(Vec2i internalDimension)
         {
-            SetInteger32Info(ALVIMEX.SDK.SceneEnum.SceneInfo.SCENEINFO_ViewUpperLeft_X, internalDimension.xi);
-            SetInteger32Info(ALVIMEX.SDK.SceneEnum.SceneInfo.SCENEINFO_ViewLowerRight_Y, internalDimension.yi);
+            SetInteger32Info(ALVIMEX.SDK.SceneEnum.SceneInfo.DIMX, internalDimension.xi);
+            SetInteger32Info(ALVIMEX.SDK.SceneEnum.SceneInfo.DIMY, internalDimension.yi);
         }
         #endregion
 
@@ -355,7 +355,7 @@ namespace ALVIMEX.SDKComponent
         public ALVIMEX.SDK.SceneEnum.ObjectEventMask StopEventPropagate()
         {
             System.Diagnostics.Debug.WriteLine("StopEventPropagate");
-            return SceneSetEventMask(SDK.SceneEnum.ObjectEventMask.EVENTMASK_DISABLE);
+            return SceneSetEventMask(SDK.SceneEnum.ObjectEventMask.NONE);
         }
 
         public ALVIMEX.SDK.SceneEnum.ObjectEventMask RestoreEventPropagate(SDK.SceneEnum.ObjectEventMask event_mask)
