@@ -57,6 +57,7 @@ namespace ALVIMEX.Model
 
         public Articles(AppliComponent appli, FilterClauseDict catalogfilter, string catalogcode)
         {
+            CurrentAppli = appli;
             catalogfilter.Add(SceneEnum.ObjectInfo.CATALOGCODE, catalogcode);
             catalogfilter.Add(SceneEnum.ObjectInfo.ISINCATALOG, "1");
             catalogfilter.Add(SceneEnum.ObjectInfo.ISPLACED, "1");
@@ -68,6 +69,7 @@ namespace ALVIMEX.Model
 
         public Articles(AppliComponent appli, string catalogFileName, string blockRef) // Build articles from catalog filename and block reference
         {
+            CurrentAppli = appli;
             FilterClauseDict filter = new FilterClauseDict();
             filter.Add(SceneEnum.ObjectInfo.CATALOGFILENAME, catalogFileName);
             filter.Add(SceneEnum.ObjectInfo.BLOCKCODE, blockRef);

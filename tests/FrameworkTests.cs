@@ -1,0 +1,129 @@
+// Tests of the plugin framework (ALVIMEX.dll) as a plugin uses it on the host's open scene.
+using System;
+using System.IO;
+using System.Linq;
+using ALVIMEX.FilterBuilder;
+using ALVIMEX.Model;
+using ALVIMEX.SDK;
+using ALVIMEX.SDKComponent;
+using Xunit;
+
+namespace ALVIMEX.Tests
+{
+    public class FrameworkTests
+    {
+        // Scene units: 1 unit of 10 divisions, so positions are in tenths of a millimetre.
+        private const string KitchenScene = @"[Scene]
+NAME=Kitchen
+UNITVALUE=1
+UNITDIVISIONSNB=10
+
+[Object 1]
+NAME=Base unit 600
+REF=B60
+CATALOGFILENAME=KITCHEN.cat
+BLOCKCODE=BAS
+LAYER=2
+DIMX=600
+DIMY=560
+DIMZ=720
+POSX=1500
+POSY=0
+POSZ=1000
+ANGLEXY=90
+ISVALID=1
+ISPLACED=1
+VARSTRING=TopLeftOn:=0|C55:=10
+
+[Object 2]
+PARENT=1
+NAME=Door
+CATALOGFILENAME=KITCHEN.cat
+BLOCKCODE=DOOR
+ISVALID=1
+ISPLACED=1
+
+[Object 3]
+HOST=1
+NAME=Handle
+CATALOGFILENAME=KITCHEN.cat
+BLOCKCODE=HANDLE
+ISVALID=1
+ISPLACED=1
+
+[Object 4]
+NAME=Base unit 400
+REF=B40
+CATALOGFILENAME=KITCHEN.cat
+BLOCKCODE=BAS
+LAYER=2
+DIMX=400
+POSX=9000
+ISVALID=1
+ISPLACED=1
+
+[Object 5]
+NAME=Base unit 300
+REF=B30
+CATALOGFILENAME=KITCHEN.cat
+BLOCKCODE=BAS
+LAYER=5
+DIMX=300
+POSX=12000
+ISVALID=1
+ISPLACED=1
+";
+
+        [Fact]
+        public void ArticlesReadAndWriteTheirObjectsOnTheOpenScene()
+        {
+            string sceneFile = Path.Combine(Path.GetTempPath(), "FrameworkTests_Kitchen.scn");
+            File.WriteAllText(sceneFile, KitchenScene);
+            using (Appli host = new Appli("SDK_default_kdsqlite"))
+            {
+                Assert.True(HostModel.Instance.GetSession(host.SessionId).Scene.FileLoad(sceneFile));
+                AppliComponent appli = new AppliComponent();
+                Assert.Equal(host.SessionId, appli.SessionId);
+
+                // Infos, in millimetres through the scene's units.
+                Article unit = new Article(appli, 1);
+                Assert.Equal("Base unit 600", unit.Name);
+                Assert.Equal("B60", unit.Ref);
+                Assert.Equal(2, unit.Layer);
+                Assert.Equal(600.0, unit.DimensionX);
+                Assert.Equal(150.0, unit.PositionX);
+                Assert.Equal(100.0, unit.PositionZ);
+                Assert.Equal(90.0, unit.AngleOXY);
+                unit.Layer = 3;
+                unit.PositionX = 200;
+                unit.AngleOXY = 45;
+                Assert.Equal("3", appli.Scene.ObjectGetInfo(1, SceneEnum.ObjectInfo.LAYER));
+                Assert.Equal("2000", appli.Scene.ObjectGetInfo(1, SceneEnum.ObjectInfo.POSX));
+                Assert.Equal(45.0, unit.AngleOXY);
+
+                // Parent, host and sub-objects.
+                Assert.Null(unit.Parent);
+                Assert.Equal(1, new Article(appli, 2).Parent.ObjectId);
+                Assert.Equal(1, new Article(appli, 3).Host.ObjectId);
+                Assert.Equal(new[] { 2 }, unit.Children.Select(a => a.ObjectId));
+                Assert.Equal(new[] { 3 }, unit.Hosted.Select(a => a.ObjectId));
+                Assert.Equal(new[] { 2, 3 }, unit.GetSubObjectList(string.Empty).Select(a => a.ObjectId).OrderBy(id => id));
+
+                // VarString items.
+                Assert.Equal("10", unit.GetVarStringItem("C55"));
+                Assert.True(unit.SetVarStringItem("TopLeftOn", "1"));
+                Assert.Equal("1", unit.GetVarStringItem("TopLeftOn"));
+
+                // Lists: built from catalog and block, filtered and sorted by the engine's filter strings.
+                Articles bases = new Articles(appli, "KITCHEN.cat", "BAS");
+                Assert.Equal(new[] { 1, 4, 5 }, bases.Select(a => a.ObjectId));
+                FilterClauseDict notOnLayer5 = new FilterClauseDict { ComparisonOperator = "<>" };
+                notOnLayer5.Add(SceneEnum.ObjectInfo.LAYER, 5);
+                FilterClauseDict byPosXDesc = new FilterClauseDict();
+                byPosXDesc.Add(SceneEnum.ObjectInfo.POSX, "DESC");
+                Articles sorted = bases.Filtered(notOnLayer5.ToFilterClause()).Sort(byPosXDesc.ToOrderByClause());
+                Assert.Equal(new[] { 4, 1 }, sorted.Select(a => a.ObjectId));
+            }
+        }
+    }
+}
