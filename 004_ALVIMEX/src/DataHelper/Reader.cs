@@ -187,7 +187,8 @@ namespace ALVIMEX.DataHelper
             if (!File.Exists()) return false;
 
             _oDataTable = new DataTable();
-            _oDataSet = new DataSet(); _oDataSet.Tables.Add(_oDataTable);
+            _oDataSet = new DataSet();
+            _oDataSet.Tables.Add(_oDataTable);
             StreamReader srCSV = new StreamReader(File.FilePath);
 
             int linenbr = 0;
