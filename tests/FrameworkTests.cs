@@ -1,11 +1,18 @@
 // Tests of the plugin framework (ALVIMEX.dll) as a plugin uses it on the host's open scene.
 using System;
+using System.CodeDom.Compiler;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
 using ALVIMEX.FilterBuilder;
 using ALVIMEX.Model;
+using ALVIMEX.Plugin;
 using ALVIMEX.SDK;
 using ALVIMEX.SDKComponent;
+using Microsoft.CSharp;
 using Xunit;
 
 namespace ALVIMEX.Tests
@@ -124,6 +131,95 @@ ISPLACED=1
                 Articles sorted = bases.Filtered(notOnLayer5.ToFilterClause()).Sort(byPosXDesc.ToOrderByClause());
                 Assert.Equal(new[] { 4, 1 }, sorted.Select(a => a.ObjectId));
             }
+        }
+
+        // A plugin on PluginBase, as the repo's plugins set their items and their form; its DLL is named after its namespace.
+        private const string LifePlugin = @"
+using System;
+using System.Windows.Forms;
+using ALVIMEX.Plugin;
+using ALVIMEX.SDK;
+namespace FrameworkLife
+{
+    public class Plugin : PluginBase
+    {
+        public Plugin() : base(false)
+        {
+            MenuItem = new MainAppMenuItem(2907, ""Life Window"", AssemblyFileName, ""Plugin"", ""CallMe"");
+            ContextualMenuItem = new MainAppContextualMenuItem(2401, ""Life Item"", AssemblyFileName, ""Plugin"", ""CallMe"");
+        }
+        public string CallMe(int block)
+        {
+            if (Form == null)
+                CreateForm(typeof(LifeForm), out Form);
+            else
+                ShowForm(Form);
+            return Form.Text + "" shown "" + Form.Visible + "", scene "" + CurrentAppli.SceneName;
+        }
+    }
+    public class LifeForm : Form
+    {
+        public LifeForm(PluginBase plugin)
+        {
+            Text = plugin.AssemblyFileName;
+            FormClosed += delegate
+            {
+                int left = 0;
+                foreach (HostMenuItem item in HostModel.Instance.MenuItems(HostMenuItem.MainMenu))
+                    left += item.DllFileName == Text ? 1 : 0;
+                foreach (HostMenuItem item in HostModel.Instance.MenuItems(HostMenuItem.ContextualMenu))
+                    left += item.DllFileName == Text ? 1 : 0;
+                Console.WriteLine(""form closed, items of the plugin in the host's menus: "" + left);
+            };
+        }
+    }
+}";
+
+        [Fact]
+        public void PluginOnPluginBaseLivesFromLoadToUnloadInTheHost()
+        {
+            string bin = Path.GetDirectoryName(typeof(Appli).Assembly.Location);
+            CompilerParameters parameters = new CompilerParameters(new[] { Path.Combine(bin, "ALVIMEX.dll"), Path.Combine(bin, "ALVIMEX.SDK.dll"), "System.dll", "System.Drawing.dll", "System.Windows.Forms.dll" }, Path.Combine(bin, "FrameworkLife.dll"));
+            Assert.Empty(new CSharpCodeProvider().CompileAssemblyFromSource(parameters, LifePlugin).Errors);
+
+            string output = HostTests.RunHost("[Plugins]\nFrameworkLife.dll=1\n", "menus\nmenu Life Window\nselect 1\ncontext Life Item\nquit\n", null, "ALVIMEX.dll", "FrameworkLife.dll");
+
+            Assert.Contains("OnPluginLoad FrameworkLife.dll -> True", output);
+            Assert.Contains("OnAppStartAfter FrameworkLife.dll -> True", output);
+            Assert.Matches(@"menu Help \| \d+ Life Window -> FrameworkLife.dll Plugin.CallMe\s+menu Help \| 2907 ", output);
+            Assert.Matches(@"object menu \| \d+ Life Item -> FrameworkLife.dll Plugin.CallMe\s+object menu \| 2401 ", output);
+            // The menu item creates the form, the contextual item shows it again.
+            Assert.Equal(2, Regex.Matches(output, "CallMe FrameworkLife.dll -> FrameworkLife.dll shown True, scene Sample kitchen").Count);
+            Assert.Matches(@"OnAppQuitBefore FrameworkLife.dll -> True\s+form closed, items of the plugin in the host's menus: 0\s+OnPluginUnload FrameworkLife.dll -> True", output);
+        }
+
+        [Fact]
+        public void StartWithNoSessionShowsTheLicenceMessageAndAnswersFalse()
+        {
+            // Other tests of this process may hold a session; this plugin's appli holds none, as when the host has none.
+            PluginBase plugin = new PluginBase();
+            plugin.CurrentAppli.SetSessionId(0);
+
+            // The message is modal: close it once it shows, as a person would.
+            string message = null;
+            Thread person = new Thread(() =>
+            {
+                for (int i = 0; i < 600 && message == null; i++)
+                {
+                    Thread.Sleep(100);
+                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
+                        if (form.GetType().Name.Contains("MessageBox"))
+                        {
+                            message = (string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                            form.BeginInvoke(new Action(form.Close));
+                        }
+                }
+            });
+            person.Start();
+            Assert.False(plugin.OnAppStartAfter(0));
+            person.Join();
+
+            Assert.Equal("ALVIMEX.SDK can't detect a valid licence (hardware key or hours)", message);
         }
     }
 }

@@ -258,6 +258,9 @@ namespace ALVIMEX.SDKComponent
             Int32 resourceParam = Convert.ToInt32(GetCallParamsInfo(AppliEnum.CallParamId.HWND));
             IntPtr res = (IntPtr)resourceParam;
             IWin32Window win32window = Control.FromHandle(res);
+            // Sous Mono, Form.Show(owner) ne prend pour propriétaire qu'un Control de ce domaine : sinon, pas de fenêtre propriétaire
+            if (win32window != null || Type.GetType("Mono.Runtime") != null)
+                return win32window;
 
             NativeWindow window = new NativeWindow();
             window.AssignHandle(res);
