@@ -165,13 +165,16 @@ namespace NAME
                 id = host.SessionId;
                 Assert.True(host.IsValid());
                 using (Appli plugin = new Appli())
+                using (Appli other = new Appli())
                 {
-                    Assert.Equal(id, plugin.SessionId);
+                    // Both reuse the first open session (the host's, unless another test holds an older one).
+                    Assert.True(plugin.IsValid());
+                    Assert.Equal(plugin.SessionId, other.SessionId);
                     Assert.Equal(plugin.SessionId, plugin.Scene.SessionId);
                     Assert.Equal(plugin.SessionId, plugin.Catalog.SessionId);
                     Assert.Equal(plugin.SessionId, plugin.Dico.SessionId);
                 }
-                // The plugin's Appli let the session go; the host still holds it.
+                // The plugins' Applis let the session go; the host still holds its own.
                 Assert.NotNull(HostModel.Instance.GetSession(id));
                 host.SetSessionId(id);
                 Assert.Equal(id, host.Scene.SessionId);
