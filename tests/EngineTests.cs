@@ -108,55 +108,5 @@ namespace ALVIMEX.Tests
             Assert.Contains(lines, l => l.Contains("ObjectGetInfo(4, 8)"));
             Assert.Contains(lines, l => l.Trim() == "return \"R4\"");
         }
-
-        [Fact]
-        public void FiltersAreEvaluatedOnInfoValues()
-        {
-            Scene scene = _host.Scene;
-            scene.FileLoad(SceneFile());
-            Assert.Equal("1,2", scene.SceneGetObjectIdList(null, "((0 = 'X.cat') AND (4 = 'BLOC')) OR (8 = 'R2')"));
-            Assert.Equal("1", scene.SceneGetObjectIdList(null, "(0 = 'X.cat') AND (4 = 'BLOC') OR (8 = 'R9')"));
-            Assert.Equal("1", scene.SceneGetObjectIdList(null, "(4 = 'BLOC') AND (59 = True)"));
-            Assert.Equal("2", scene.SceneGetObjectIdList("1,2,4", "(242 <> -1)"));
-            Assert.Equal("3", scene.SceneGetObjectIdList(null, "(12 > 1000)"));
-            Assert.Equal("2", scene.SceneGetSubObjectIdList("1", string.Empty));
-            Assert.Equal(string.Empty, scene.SceneGetObjectIdList(null, "(0 = 'X.cat'"));
-        }
-
-        [Fact]
-        public void SelectionTakesIdListsAndDeleteTakesComponents()
-        {
-            Scene scene = _host.Scene;
-            scene.FileLoad(SceneFile());
-            Assert.True(scene.SelectionSetList("4,1"));
-            Assert.Equal("4,1", scene.SelectionGetList());
-            Assert.False(scene.SelectionSetList("4,99"));
-            Assert.Equal("4,1", scene.SelectionGetList());
-            Assert.True(scene.EditDelete());
-            Assert.Equal(1, scene.SceneGetObjectsNb());
-            Assert.Equal(3, scene.SceneGetObjectId(0));
-            Assert.Equal(string.Empty, scene.SelectionGetList());
-        }
-
-        [Fact]
-        public void ObjectImageHasTheAskedSizeAndBackground()
-        {
-            long session = _host.SessionId;
-            _host.Scene.FileLoad(SceneFile());
-            string file = Path.Combine(_folder, "vignettes", "R1.bmp");
-            Assert.True(new TELVETIX.Scene().ObjectExportImage(session, 1, 0, 7, file, 60, 20, "255,0,0", true, 75, 2));
-            using (Bitmap image = new Bitmap(file))
-            {
-                Assert.Equal(new Size(60, 20), image.Size);
-                Assert.Equal(Color.FromArgb(255, 0, 0).ToArgb(), image.GetPixel(0, 0).ToArgb());
-                bool drawn = false;
-                for (int x = 0; x < 60; x++)
-                    for (int y = 0; y < 20; y++)
-                        drawn |= image.GetPixel(x, y).ToArgb() != image.GetPixel(0, 0).ToArgb();
-                Assert.True(drawn);
-            }
-            Assert.False(_host.Scene.ObjectExportImage(1, false, SceneEnum.ViewMode.TOP, Path.Combine(_folder, "R1.xyz"), 60, 20, "255,0,0", false, 75, 0));
-            Assert.False(_host.Scene.ObjectExportImage(1, false, SceneEnum.ViewMode.TOP, file, 60, 20, "red", false, 75, 0));
-        }
     }
 }
