@@ -200,26 +200,11 @@ namespace FrameworkLife
             PluginBase plugin = new PluginBase();
             plugin.CurrentAppli.SetSessionId(0);
 
-            // The message is modal: close it once it shows, as a person would.
-            string message = null;
-            Thread person = new Thread(() =>
-            {
-                for (int i = 0; i < 600 && message == null; i++)
-                {
-                    Thread.Sleep(100);
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-                        if (form.GetType().Name.Contains("MessageBox"))
-                        {
-                            message = (string)form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-                            form.BeginInvoke(new Action(form.Close));
-                        }
-                }
-            });
-            person.Start();
-            Assert.False(plugin.OnAppStartAfter(0));
-            person.Join();
-
-            Assert.Equal("ALVIMEX.SDK can't detect a valid licence (hardware key or hours)", message);
+            // The message is modal: a person reads it and closes it.
+            bool started = true;
+            Tuple<string, string> message = Person.ClosesTheMessageOf(() => started = plugin.OnAppStartAfter(0));
+            Assert.False(started);
+            Assert.Equal("ALVIMEX.SDK can't detect a valid licence (hardware key or hours)", message.Item2);
         }
     }
 }

@@ -60,26 +60,11 @@ namespace ALVIMEX.Tests
             table.Cell(1, 1).Range.Text = "Vignette";
             table.Cell(2, 1).Range.Text = "B60";
 
-            // The message is modal: close it once it shows, as a person would.
-            string caption = null;
-            Thread person = new Thread(() =>
-            {
-                for (int i = 0; i < 600 && caption == null; i++)
-                {
-                    Thread.Sleep(100);
-                    foreach (Form form in Application.OpenForms.Cast<Form>().ToArray())
-                        if (form.GetType().Name.Contains("MessageBox"))
-                        {
-                            caption = form.Text;
-                            form.BeginInvoke(new Action(form.Close));
-                        }
-                }
-            });
-            person.Start();
-            Assert.True(new zenrevex.Plugin().OnFilePrintWordDocGenerated(987654));
-            person.Join();
+            // The message is modal: a person reads it and closes it.
+            Tuple<string, string> message = Person.ClosesTheMessageOf(() => Assert.True(new zenrevex.Plugin().OnFilePrintWordDocGenerated(987654)));
 
-            Assert.Equal("InSitu", caption);
+            Assert.Equal("InSitu", message.Item1);
+            Assert.StartsWith("The units of use account is now empty !", message.Item2);
             Assert.Contains("Nombres : 0 :", File.ReadAllText(Path.Combine(dir, "ZenreVex.log")));
             Assert.False(Directory.Exists(Path.Combine(dir, "bmp")));
             Assert.Equal("B60\r\a", table.Cell(2, 1).Range.Text);
