@@ -32,10 +32,11 @@ namespace ALVIMEX.SDK
             foreach (string raw in File.ReadAllLines(SpaceIniFile))
             {
                 string line = raw.Trim();
+                int equals = line.IndexOf('=');
                 if (line.StartsWith("[") && line.EndsWith("]"))
                     inSection = string.Equals(line.Substring(1, line.Length - 2).Trim(), section, StringComparison.OrdinalIgnoreCase);
-                else if (inSection && line.Length > 0 && line[0] != ';' && line.IndexOf('=') > 0)
-                    entries.Add(new KeyValuePair<string, string>(line.Substring(0, line.IndexOf('=')).Trim(), line.Substring(line.IndexOf('=') + 1).Trim()));
+                else if (inSection && equals > 0 && line[0] != ';')
+                    entries.Add(new KeyValuePair<string, string>(line.Substring(0, equals).Trim(), line.Substring(equals + 1).Trim()));
             }
             return entries;
         }
