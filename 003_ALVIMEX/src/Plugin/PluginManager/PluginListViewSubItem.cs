@@ -4,7 +4,7 @@ using System.Diagnostics;
 using System.IO;
 using ALVIMEX.SDK;
 using System.Windows.Forms;
-using ALVIMEX.SDK.AppliEnum;
+using static ALVIMEX.SDK.AppliEnum;
 using ALVIMEX.SDKComponent;
 
 namespace ALVIMEX.Plugin.PluginManager
@@ -44,7 +44,7 @@ namespace ALVIMEX.Plugin.PluginManager
         {
             get
             {
-                return Path.Combine(_appli.AppliGetInfo(Info.APPLI_INFO_DIR), FilePathOrSubPath);
+                return Path.Combine(_appli.AppliGetInfo(Info.EXE_DIR), FilePathOrSubPath);
             }
         }
 
@@ -96,23 +96,23 @@ namespace ALVIMEX.Plugin.PluginManager
 
         public void Update(Plugin plugin, int iPlugin)
         {
-            FilePathOrSubPath = _appli.PluginGetInfo(iPlugin, PluginInfo.FILEPATH);
-            CatalogFileName = _appli.PluginGetInfo(iPlugin, PluginInfo.CATALOG);
+            FilePathOrSubPath = _appli.PluginGetInfo(iPlugin, PluginInfo.PATH);
+            CatalogFileName = _appli.PluginGetInfo(iPlugin, PluginInfo.CATALOG_FILE_NAME);
             IsEmbededInCatalogResource = false;
-            if (!String.IsNullOrEmpty(_appli.PluginGetInfo(iPlugin, PluginInfo.ISEMBEDEDINCATALOGRESOURCE)))
+            if (!String.IsNullOrEmpty(_appli.PluginGetInfo(iPlugin, PluginInfo.EMBEDDED_IN_CATALOG_RESOURCES)))
             {
-                IsEmbededInCatalogResource = ALVIMEX.StringTools.Convert.ToBoolean(_appli.PluginGetInfo(iPlugin, PluginInfo.ISEMBEDEDINCATALOGRESOURCE));
+                IsEmbededInCatalogResource = ALVIMEX.StringTools.Convert.ToBoolean(_appli.PluginGetInfo(iPlugin, PluginInfo.EMBEDDED_IN_CATALOG_RESOURCES));
             }
-            if (!String.IsNullOrEmpty(_appli.PluginGetInfo(iPlugin, PluginInfo.ISFROMCATALOGSCRIPTDIRECTORY)))
+            if (!String.IsNullOrEmpty(_appli.PluginGetInfo(iPlugin, PluginInfo.FROM_SCRIPTS_CATALOG_DIR)))
             {
-                IsFromCatalogScriptDirectory = ALVIMEX.StringTools.Convert.ToBoolean(_appli.PluginGetInfo(iPlugin, PluginInfo.ISFROMCATALOGSCRIPTDIRECTORY));
+                IsFromCatalogScriptDirectory = ALVIMEX.StringTools.Convert.ToBoolean(_appli.PluginGetInfo(iPlugin, PluginInfo.FROM_SCRIPTS_CATALOG_DIR));
             }
-            if (!String.IsNullOrEmpty(_appli.PluginGetInfo(iPlugin, PluginInfo.ISASSEMBLY)))
+            if (!String.IsNullOrEmpty(_appli.PluginGetInfo(iPlugin, PluginInfo.IS_A_DLL_ASSEMBLY)))
             {
-                IsAssemby = ALVIMEX.StringTools.Convert.ToBoolean(_appli.PluginGetInfo(iPlugin, PluginInfo.ISASSEMBLY));
+                IsAssemby = ALVIMEX.StringTools.Convert.ToBoolean(_appli.PluginGetInfo(iPlugin, PluginInfo.IS_A_DLL_ASSEMBLY));
             }
 
-            ModuleName = _appli.PluginGetInfo(iPlugin, PluginInfo.MODULENAME);
+            ModuleName = _appli.PluginGetInfo(iPlugin, PluginInfo.MODULE_NAME);
             if (IsEmbededInCatalogResource)
             {
                 Text = ModuleName;

@@ -5,11 +5,8 @@ using System.Windows.Forms;
 using System.IO;
 using ALVIMEX.Config;
 using ALVIMEX.Plugin.PluginManager.Properties;
-using ALVIMEX.Api.ScriptEngine;
 
 using System.Reflection;
-using ALVIMEX.Api.Databases;
-using ALVIMEX.Api.Kernel;
 
 namespace ALVIMEX.Plugin.PluginManager
 {
@@ -293,7 +290,7 @@ namespace ALVIMEX.Plugin.PluginManager
 
             PluginListViewSubItem p = (PluginListViewSubItem)lvi.SubItems[1];
 
-            if ((p.FilePathOrSubPath == Assembly.GetExecutingAssembly().Location) && (lvi.Checked == false))
+            if ((p.FullFilePath == Assembly.GetExecutingAssembly().Location) && (lvi.Checked == false))
             {
                 if (MessageBox.Show(this, "Are you sure you want to unload the Plugin Manager itself?", Text, MessageBoxButtons.OKCancel) == DialogResult.Cancel)
                 {
