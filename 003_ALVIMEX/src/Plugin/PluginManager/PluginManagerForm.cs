@@ -438,7 +438,7 @@ namespace ALVIMEX.Plugin.PluginManager
                 _deletedPluginlist.Add(plvi.KeyName);
             }
 
-            Update();
+            UpdateModelAndView();
         }
 
         private void fileOpenButton_Click(object sender, EventArgs e)
