@@ -414,9 +414,10 @@ namespace ALVIMEX.SDK
             return 1;
         }
 
+        /// <summary>The active object's id; -1 when there is none.</summary>
         public int SceneGetActiveObjectId()
         {
-            return _activeObjectId;
+            return _activeObjectId == 0 ? -1 : _activeObjectId;
         }
 
         /// <summary>Deletes objects with their components and the objects they host.</summary>

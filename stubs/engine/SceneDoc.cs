@@ -49,6 +49,7 @@ namespace ALVIMEX.SDK
         {
             lock (_objects)
                 _requests.Add(request);
+            Requested?.Invoke(request);
             return true;
         }
 

@@ -37,6 +37,12 @@ namespace ALVIMEX.Host
             Controls.Add(_menuStrip);
             MainMenuStrip = _menuStrip;
             FormClosing += (sender, e) => _host.Quit();
+            // A plugin's request to the host's screen (a refresh, a selection): the view is redrawn once the plugin's call is over.
+            _host.Scene.Requested += request =>
+            {
+                if (IsHandleCreated && !IsDisposed)
+                    BeginInvoke(new Action(() => { if (Visible) { FillObjects(); RefreshView(); } }));
+            };
             FillObjects();
         }
 

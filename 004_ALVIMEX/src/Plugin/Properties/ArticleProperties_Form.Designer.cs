@@ -87,6 +87,7 @@ namespace ALVIMEX.Plugin.Properties
             this.Controls.Add(this.OKButton);
             this.Controls.Add(this.CancelButton);
             this.Controls.Add(this.ArticlePropertyGrid);
+            this.KeyPreview = true;
             this.Name = "ArticleProperties";
             this.Text = "ArticleProperties";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.ArticleProperties_FormClosing);
