@@ -1,0 +1,53 @@
+/*
+ * Stand-in for the COM MS Script Control (not the control itself): only the members that 001's
+ * script editor calls (MainEditorForm: new ScriptControl(), Language, Reset, AddCode, Run).
+ * The script is handed on to the Jint JavaScript interpreter: AddCode runs the text in the
+ * current engine, so its functions and globals stay defined; Run calls a function defined there
+ * by name with the given arguments and returns its result as a .NET value (null for undefined);
+ * Reset drops every definition by starting a fresh engine. Script errors are thrown as exceptions.
+ */
+using Jint;
+using Jint.Native;
+
+namespace MSScriptControl
+{
+    public class ScriptControl
+    {
+        private Engine _engine;
+
+        public ScriptControl()
+        {
+            Reset();
+        }
+
+        /// <summary>
+        /// The script language; the editor sets "JScript", which Jint runs as JavaScript.
+        /// </summary>
+        public string Language { get; set; }
+
+        /// <summary>
+        /// Drops the code added so far: a fresh engine.
+        /// </summary>
+        public void Reset()
+        {
+            _engine = new Engine();
+        }
+
+        /// <summary>
+        /// Runs the script text in the engine, which keeps what it defines.
+        /// </summary>
+        public void AddCode(string code)
+        {
+            _engine.Execute(code);
+        }
+
+        /// <summary>
+        /// Calls the function procedureName with the given arguments and returns its result.
+        /// </summary>
+        public object Run(string procedureName, ref object[] parameters)
+        {
+            JsValue result = _engine.Invoke(procedureName, parameters);
+            return result.ToObject();
+        }
+    }
+}
