@@ -36,7 +36,7 @@ namespace NAME
             Compile("SdkDefaultDomain");
             File.WriteAllText(Path.Combine(HostDir, "SdkScript.cs"), PluginSource.Replace("NAME", "SdkScript"));
             File.WriteAllText(PluginManager.SpaceIniFile,
-                "[Plugins]\r\nSdkOwnDomain.dll=1\r\nSdkDefaultDomain.dll=1\r\n[PluginsInDefaultDomain]\r\nSdkDefaultDomain.dll=1\r\n");
+                "[Plugins]\r\nSdkOwnDomain.dll=1\r\nSdkDefaultDomain.dll=1\r\n[PluginsInDefaultDomain]\r\nSdkDefaultDomain.dll=1\r\nALVIMEX.Plugin.DeveloperTools.dll=1\r\n");
         }
 
         public static string Compile(string name)

@@ -56,7 +56,7 @@ namespace SyntaxEditor
             foreach (var item in cbCell.Items)
             {
                 if ((item as EnumItem).Name == value)
-                    cbCell.Value = item;
+                    cbCell.Value = (item as EnumItem).Name;
             }
             return null;
         }

@@ -1326,7 +1326,6 @@ namespace SyntaxEditor
         /// </summary>
         private void frmMain_Load(object sender, EventArgs e)
         {
-            this.Visible = false;
             ALVIMEX.WinformHelper.LoadWindowState(ALVIMEX.Plugin.DeveloperTools.Properties.Settings.Default, "WindowLocation", "WindowSize", this);
             sslPosition.Width = 120;
             _references = new SyntaxNodes();
@@ -5072,7 +5071,7 @@ namespace SyntaxEditor
                             combo.ValueType = parameterType;
                             combo.DataSource = enumItems;
                             row.Cells[2] = combo;
-                            row.Cells[2].Value = combo.Items[0];
+                            row.Cells[2].Value = ((EnumItem)combo.Items[0]).Name;
                         }
                     }
                 }

@@ -16,9 +16,7 @@ using QWhale.Syntax.Parsers;
 using ALVIMEX.SDK;
 using ALVIMEX.CatalogHelper;
 
-using static ALVIMEX.SDK.ActionEnum;
 using static ALVIMEX.SDK.CatalogEnum;
-using static ALVIMEX.SDK.MsgBoxEnum;
 
 namespace ALVIMEX.Plugin.DeveloperTools
 {

@@ -13,7 +13,6 @@ using QWhale.Editor;
 
 using ALVIMEX.Model;
 using ALVIMEX.SDK;
-using ALVIMEX.SDK.Cell;
 
 using QWhale.Syntax;
 using QWhale.Syntax.CodeCompletion;

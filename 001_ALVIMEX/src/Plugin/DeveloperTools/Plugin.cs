@@ -8,17 +8,9 @@ using ALVIMEX.SDK;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using ALVIMEX.CatalogHelper;
-using static ALVIMEX.SDK.ActionEnum;
 using static ALVIMEX.SDK.AppliEnum;
 using static ALVIMEX.SDK.CatalogEnum;
-using static ALVIMEX.SDK.CatalogColumnEnum;
-using static ALVIMEX.SDK.CatalogPropColumnEnum;
-using static ALVIMEX.SDK.CatalogLibObjEnum;
-using static ALVIMEX.SDK.CatalogLibObjColumnEnum;
-using static ALVIMEX.SDK.CatalogPropDetailColumnEnum;
-using static ALVIMEX.SDK.GraphicsEnum;
-using static ALVIMEX.SDK.MsgBoxEnum;
-using ALVIMEX.Plugin.DeveloperTools.SyntaxEditor;
+using SyntaxEditor;
 
 namespace ALVIMEX.Plugin.DeveloperTools
 {

@@ -6,16 +6,8 @@ using System.Windows.Forms;
 using ALVIMEX.CatalogHelper;
 using ALVIMEX.SDK;
 
-using static ALVIMEX.SDK.ActionEnum;
 using static ALVIMEX.SDK.AppliEnum;
 using static ALVIMEX.SDK.CatalogEnum;
-using static ALVIMEX.SDK.CatalogColumnEnum;
-using static ALVIMEX.SDK.CatalogPropColumnEnum;
-using static ALVIMEX.SDK.CatalogLibObjEnum;
-using static ALVIMEX.SDK.CatalogLibObjColumnEnum;
-using static ALVIMEX.SDK.CatalogPropDetailColumnEnum;
-using static ALVIMEX.SDK.GraphicsEnum;
-using static ALVIMEX.SDK.MsgBoxEnum;
 
 namespace ALVIMEX.Plugin.DeveloperTools {
     public class TestIntellisense {

@@ -1,0 +1,295 @@
+// Tests of the Developer Tools plugin (001): from Host.exe, and in this process as the host loads it
+// (host model session, a host window, the plugin in the host's domain as SPACE.INI says: the plugin
+// tests' SPACE.INI names it too), where a person picks the editor's menus and answers its dialogs.
+using System;
+using System.Drawing;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using ALVIMEX.SDK;
+using QWhale.Editor;
+using QWhale.Editor.Dialogs;
+using QWhale.Editor.TextSource;
+using SyntaxEditor;
+using Xunit;
+
+namespace ALVIMEX.Tests
+{
+    [Collection("Plugins")]
+    public class DeveloperToolsTests : IClassFixture<DeveloperToolsTests.Editor>
+    {
+        private const string PluginFile = "ALVIMEX.Plugin.DeveloperTools.dll";
+
+        /// <summary>The host's session and window, with the plugin loaded and its editor window open.</summary>
+        public class Editor : IDisposable
+        {
+            public readonly Appli Host;
+            public readonly Form HostWindow = new Form { Text = "host" };
+            public readonly int MenuItemId;
+            public readonly MainEditorForm Form;
+
+            public Editor()
+            {
+                // The host starts with no session (other tests of this process may leave some held), then opens its own.
+                for (long id = HostModel.Instance.FirstSession(); id != 0; id = HostModel.Instance.FirstSession())
+                    Close(id);
+                Host = new Appli("SDK_default_kdsqlite");
+                HostWindow.Show();
+                HostModel.Instance.SetHostWindow(Host.SessionId, HostWindow.Handle.ToInt64());
+                HostModel.Instance.AddHostMenuItem(HostMenuItem.MainMenu, 12, (int)AppliEnum.HelpMenuItemsId.SEND_LOG_FILES, "Send &log files");
+                Assert.True(HostModel.Instance.AddPlugin(PluginFile));
+                MenuItemId = HostModel.Instance.MenuItems(HostMenuItem.MainMenu).Single(item => item.Text == "Developer Tools").Id;
+                HostModel.Instance.CallMenuItem(MenuItemId);
+                Form = Application.OpenForms.OfType<MainEditorForm>().Single();
+            }
+
+            public void Dispose()
+            {
+                HostModel.Instance.DeletePlugin(PluginFile);
+                Form.Dispose();
+                HostWindow.Dispose();
+                // The host quits: its session ends, whoever still holds it (the plugin and the editor's Test SDK tab do).
+                Close(Host.SessionId);
+            }
+
+            private static void Close(long id)
+            {
+                while (HostModel.Instance.GetSession(id) != null)
+                    HostModel.Instance.FreeSession(id);
+            }
+        }
+
+        private readonly Editor _editor;
+
+        public DeveloperToolsTests(Editor editor)
+        {
+            _editor = editor;
+        }
+
+        private T Field<T>(string name)
+        {
+            return (T)typeof(MainEditorForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(_editor.Form);
+        }
+
+        /// <summary>A person picks a menu item of the editor window.</summary>
+        private void Pick(string item)
+        {
+            Field<ToolStripMenuItem>(item).PerformClick();
+        }
+
+        private SyntaxEdit Edit
+        {
+            get { return (SyntaxEdit)_editor.Form.QWhaleSyntaxEditor; }
+        }
+
+        private string Status
+        {
+            get { return Field<ToolStripStatusLabel>("sslPosition").Text + " " + Field<ToolStripStatusLabel>("sslModified").Text + " " + Field<ToolStripStatusLabel>("sslOverwrite").Text; }
+        }
+
+        /// <summary>Runs the call; once a dialog of type T shows, a person uses it (on its own thread).</summary>
+        private static void Answers<T>(Action call, Action<T> use) where T : Form
+        {
+            bool done = false;
+            Thread person = new Thread(() =>
+            {
+                for (int i = 0; i < 300 && !done; i++)
+                {
+                    Thread.Sleep(100);
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(form => form.Visible);
+                    if (dialog != null)
+                    {
+                        dialog.Invoke(new Action(() => use(dialog)));
+                        done = true;
+                    }
+                }
+            });
+            person.Start();
+            call();
+            person.Join();
+            Assert.True(done, typeof(T).Name + " did not show");
+        }
+
+        /// <summary>A person selects length characters from the first occurrence of text.</summary>
+        private void Select(string text, int length)
+        {
+            int start = Edit.Source.Text.IndexOf(text);
+            Edit.Selection.SetSelection(SelectionType.Stream, TextSource.PointOf(Edit.Source.Text, start), TextSource.PointOf(Edit.Source.Text, start + length));
+        }
+
+        private static void OpenTab(MainEditorForm form, string file)
+        {
+            form.OpenFile(file);
+        }
+
+        [Fact]
+        public void J23_TheHostsHelpMenuOpensTheEditorAndShowsItAgain()
+        {
+            string bin = Path.GetDirectoryName(typeof(Appli).Assembly.Location);
+            string[] files = Directory.GetFiles(bin, "*.dll").Select(Path.GetFileName).Where(file => file != "ALVIMEX.SDK.dll" && file != "Word.dll").ToArray();
+            string output = HostTests.RunHost("[Plugins]\n" + PluginFile + "=1\n[PluginsInDefaultDomain]\n" + PluginFile + "=1\n", "menus\nmenu Developer Tools\nmenu Developer Tools\nquit\n", null, files);
+
+            Assert.Contains("OnPluginLoad " + PluginFile + " -> True", output);
+            Assert.Matches(@"menu Help \| \d+ Developer Tools -> ALVIMEX.Plugin.DeveloperTools.dll Plugin.EditActiveJSScript\s+menu Help \| 2907 ", output);
+            Assert.True(2 == Regex.Matches(output, "EditActiveJSScript " + PluginFile + " -> True").Count, output);
+            Assert.Matches(@"OnPluginUnload ALVIMEX.Plugin.DeveloperTools.dll -> True\s+plugin ALVIMEX.Plugin.DeveloperTools.dll: unloaded", output);
+        }
+
+        [Fact]
+        public void J23_TheEditorWindowIsOwnedByTheHostWindowAndClosingOnlyHidesIt()
+        {
+            MainEditorForm form = _editor.Form;
+            Assert.True(form.Visible);
+            Assert.Same(_editor.HostWindow, form.Owner);
+            Assert.Contains("C#.cs", form.tcEditors.TabPages.Cast<TabPage>().Select(page => page.Text));
+
+            form.Close();
+            Assert.False(form.Visible);
+            Assert.False(form.IsDisposed);
+            HostModel.Instance.CallMenuItem(_editor.MenuItemId);
+            Assert.True(form.Visible);
+            Assert.Same(form, Application.OpenForms.OfType<MainEditorForm>().Single());
+        }
+
+        [Fact]
+        public void J24_EditingNewOpenSaveUndoClipboardFindReplaceGoto()
+        {
+            MainEditorForm form = _editor.Form;
+            // File > New lists the blank templates, Samples the others.
+            ToolStripMenuItem newMenu = Field<ToolStripMenuItem>("miNew");
+            Assert.Equal(new[] { "Cs.Plugin0.Blank", "Js.Plugin0.Blank", "Vb.Plugin0.Blank" }, newMenu.DropDownItems.Cast<ToolStripItem>().Select(item => item.Text).OrderBy(text => text));
+            Assert.Equal(new[] { "C#" }, Field<ToolStripMenuItem>("miSamples").DropDownItems.Cast<ToolStripItem>().Select(item => item.Text));
+            newMenu.DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == "Js.Plugin0.Blank").PerformClick();
+            Assert.Equal("Js.Plugin0.Blank.js", form.tcEditors.SelectedTab.Text);
+            Assert.Contains("function OnPluginLoad", Edit.Source.Text);
+
+            // Open a file, type, undo, redo, save.
+            string file = Path.Combine(Path.GetTempPath(), "DeveloperToolsTests_" + Guid.NewGuid().ToString("N") + ".cs");
+            File.WriteAllText(file, "class A\n{\n    int x = 1;\n}\n");
+            OpenTab(form, file);
+            Assert.Equal(Path.GetFileName(file), form.tcEditors.SelectedTab.Text);
+            Assert.Equal("Line: 0, Char: 0  ", Status);
+            Edit.TextBox.Select(Edit.TextBox.Text.IndexOf("1;"), 1);
+            Edit.TextBox.SelectedText = "42";
+            Assert.Equal("Line: 2, Char: 14 Modified ", Status);
+            Pick("miUndo");
+            Assert.Contains("int x = 1;", Edit.Source.Text);
+            Pick("miRedo");
+            Assert.Contains("int x = 42;", Edit.Source.Text);
+            Pick("miSave");
+            Assert.Equal("class A\n{\n    int x = 42;\n}\n", File.ReadAllText(file));
+            Assert.DoesNotContain("Modified", Status);
+
+            // Clipboard: cut the field's name, paste it twice.
+            Select("x =", 1);
+            Pick("miCut");
+            Pick("miPaste");
+            Pick("miPaste");
+            Assert.Contains("int xx = 42;", Edit.Source.Text);
+            Pick("miSelectAll");
+            Assert.Equal(Edit.Source.Text, Edit.TextBox.SelectedText.Replace("\r", string.Empty));
+            Pick("miCopy");
+            Assert.Equal(Edit.Source.Text, Clipboard.GetText().Replace("\r", string.Empty));
+
+            // Find, replace, go to line: the person fills the dialogs.
+            Edit.Position = Point.Empty;
+            Answers<SearchModalDialog>(() => Pick("miFind"), dialog =>
+            {
+                dialog.FindText.Text = "XX";
+                dialog.FindNext.PerformClick();
+                dialog.Close();
+            });
+            Assert.Equal("xx", Edit.TextBox.SelectedText);
+            Answers<SearchModalDialog>(() => Pick("miReplace"), dialog =>
+            {
+                dialog.FindText.Text = "xx";
+                dialog.ReplaceText.Text = "count";
+                dialog.ReplaceAllButton.PerformClick();
+                Assert.Equal("1 replaced", dialog.Status.Text);
+                dialog.Close();
+            });
+            Assert.Contains("int count = 42;", Edit.Source.Text);
+            Answers<GotoLineDialog>(() => Pick("miGoto"), dialog =>
+            {
+                dialog.Line.Value = 4;
+                dialog.AcceptButton.PerformClick();
+            });
+            Assert.Equal(new Point(0, 3), Edit.Position);
+
+            // The tab's menu: copy the full path, close the page.
+            Field<ToolStripMenuItem>("copyPathToolStripMenuItem").PerformClick();
+            Assert.Equal(file, Clipboard.GetText());
+            int tabs = form.tcEditors.TabCount;
+            Field<ToolStripMenuItem>("cmiRemovePage").PerformClick();
+            Assert.Equal(tabs - 1, form.tcEditors.TabCount);
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void J25_CodeExplorerCombosAndErrorListFollowTheParse()
+        {
+            MainEditorForm form = _editor.Form;
+            string file = Path.Combine(Path.GetTempPath(), "DeveloperToolsTests_" + Guid.NewGuid().ToString("N") + ".cs");
+            File.WriteAllText(file, "namespace N\n{\n    public class A\n    {\n        public int One() { return 1; }\n        private string Two(ref int a, string b) { return b; }\n    }\n}\n");
+            OpenTab(form, file);
+
+            TreeView explorer = Field<TreeView>("tvSyntax");
+            string[] texts = explorer.Nodes.Cast<TreeNode>().SelectMany(Flatten).Select(node => node.Text).ToArray();
+            Assert.Equal(new[] { "Unit : ", "Namespace : N", "Class : A", "Method : One", "Method : Two" }, texts);
+
+            // The combos follow the caret: the class of the caret, then the method it stands in.
+            ComboBox classes = Field<ComboBox>("cbClasses");
+            ComboBox methods = Field<ComboBox>("cbMethods");
+            Assert.Equal("N.A", classes.Text);
+            Edit.Position = new Point(20, 5);
+            Assert.Equal("Two( ref int a, string b)", methods.Text);
+            Edit.Position = new Point(20, 4);
+            Assert.Equal("One()", methods.Text);
+
+            // An error in the text fills the error list; a double-click on it selects it.
+            Edit.TextBox.Select(Edit.TextBox.Text.IndexOf("1; }"), 2);
+            Edit.TextBox.SelectedText = "1 ";
+            ListView errors = Field<ListView>("syntaxErrorsListView");
+            ListViewItem error = errors.Items.Cast<ListViewItem>().Single();
+            Assert.Equal(new[] { "4", "37", "; expected" }, error.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(item => item.Text));
+            Edit.Position = Point.Empty;
+            error.Selected = true;
+            typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(errors, new object[] { EventArgs.Empty });
+            Assert.Equal(new Point(38, 4), Edit.Position);
+            File.Delete(file);
+        }
+
+        private static System.Collections.Generic.IEnumerable<TreeNode> Flatten(TreeNode node)
+        {
+            return new[] { node }.Concat(node.Nodes.Cast<TreeNode>().SelectMany(Flatten));
+        }
+
+        [Fact]
+        public void J26_OptionsChangeEveryTabAndAboutShowsTheVersion()
+        {
+            MainEditorForm form = _editor.Form;
+            OpenTab(form, Path.Combine(Path.GetDirectoryName(typeof(MainEditorForm).Assembly.Location), "src", "Vb.Plugin0.Blank.vb"));
+            Answers<DlgSyntaxSettings>(() => Pick("miOptions"), dialog =>
+            {
+                dialog.FontSize.Value = 14;
+                dialog.WordWrap.Checked = true;
+                dialog.AcceptButton.PerformClick();
+            });
+            foreach (TabPage page in form.tcEditors.TabPages)
+            {
+                SyntaxEdit edit = page.Controls.OfType<SyntaxEdit>().SingleOrDefault();
+                if (edit != null)
+                {
+                    Assert.Equal(14f, edit.Font.Size);
+                    Assert.True(edit.WordWrap);
+                }
+            }
+
+            Tuple<string, string> about = Person.ClosesTheMessageOf(() => Pick("miAbout"));
+            Assert.Equal("ALVIMEX.Plugin.DeveloperTools using ALVIMEX.SDK Version : " + typeof(Appli).Assembly.GetName().Version, about.Item2);
+        }
+    }
+}
