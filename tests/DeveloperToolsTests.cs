@@ -37,6 +37,7 @@ namespace ALVIMEX.Tests
                 for (long id = HostModel.Instance.FirstSession(); id != 0; id = HostModel.Instance.FirstSession())
                     Close(id);
                 Host = new Appli("SDK_default_kdsqlite");
+                Assert.True(HostModel.Instance.GetSession(Host.SessionId).Scene.FileLoad(Path.Combine(Path.GetDirectoryName(typeof(Appli).Assembly.Location), "Sample.scn")));
                 HostWindow.Show();
                 HostModel.Instance.SetHostWindow(Host.SessionId, HostWindow.Handle.ToInt64());
                 HostModel.Instance.AddHostMenuItem(HostMenuItem.MainMenu, 12, (int)AppliEnum.HelpMenuItemsId.SEND_LOG_FILES, "Send &log files");
@@ -290,6 +291,125 @@ namespace ALVIMEX.Tests
 
             Tuple<string, string> about = Person.ClosesTheMessageOf(() => Pick("miAbout"));
             Assert.Equal("ALVIMEX.Plugin.DeveloperTools using ALVIMEX.SDK Version : " + typeof(Appli).Assembly.GetName().Version, about.Item2);
+        }
+        /// <summary>The first line of the Output list: the call and what came back.</summary>
+        private string LastOutput
+        {
+            get
+            {
+                ListViewItem item = Field<ListView>("sdkCallsHistoryListView").Items[0];
+                return item.SubItems[0].Text + " -> " + item.SubItems[1].Text;
+            }
+        }
+
+        private string TempSource(string name, string text)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "DeveloperToolsTests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            string file = Path.Combine(folder, name);
+            File.WriteAllText(file, text);
+            return file;
+        }
+
+        [Fact]
+        public void J27_SaveCompilesTheSourceAndExecuteRunsThePickedMethod()
+        {
+            MainEditorForm form = _editor.Form;
+            string file = TempSource("Counter.cs", "using ALVIMEX.SDK;\nnamespace Sample\n{\n    public class Counter\n    {\n        public int Objects() { return new Appli().Scene.SceneGetObjectsNb() + missing; }\n    }\n}\n");
+            OpenTab(form, file);
+
+            // Save compiles: the compiler's error goes to the error list, and Execute stays off.
+            Pick("miSave");
+            ListViewItem error = Field<ListView>("syntaxErrorsListView").Items.Cast<ListViewItem>().Single();
+            Assert.Equal("6", error.SubItems[0].Text);
+            Assert.Contains("missing", error.SubItems[2].Text);
+
+            Select(" + missing", " + missing".Length);
+            Edit.TextBox.SelectedText = string.Empty;
+            Pick("miSave");
+            Assert.Empty(Field<ListView>("syntaxErrorsListView").Items);
+            Assert.Equal("Sample.Counter", Field<ComboBox>("cbClasses").Text);
+            Assert.Equal("Objects()", Field<ComboBox>("cbMethods").Text);
+            Pick("miCodeExecute");
+            Assert.Equal("Objects() -> 3", LastOutput);
+        }
+
+        [Fact]
+        public void J28_LoadUnloadAndReloadTheEditedPluginInTheHost()
+        {
+            MainEditorForm form = _editor.Form;
+            string file = TempSource("EditedPlugin.cs", "namespace EditedPlugin\n{\n    public class Plugin\n    {\n        public bool OnPluginLoad(int block) { System.Console.WriteLine(\"EditedPlugin loaded\"); return true; }\n    }\n}\n");
+            OpenTab(form, file);
+            ToolStripMenuItem load = Field<ToolStripMenuItem>("miPluginLoad"), unload = Field<ToolStripMenuItem>("miPluginUnload"), reload = Field<ToolStripMenuItem>("miPluginReload");
+            // A host event name in the text: a plugin, which Execute refuses.
+            Assert.False(Field<ToolStripMenuItem>("miCodeExecute").Enabled);
+            Assert.Equal(new[] { true, false, false }, new[] { load.Enabled, unload.Enabled, reload.Enabled });
+
+            StringWriter said = new StringWriter();
+            TextWriter console = Console.Out;
+            Console.SetOut(said);
+            try
+            {
+                load.PerformClick();
+                int rank = HostModel.Instance.GetPluginRankFromFileName("EditedPlugin.cs");
+                Assert.Equal("1", HostModel.Instance.PluginGetInfo(rank, (int)AppliEnum.PluginInfo.IS_LOADED));
+                Assert.Equal(new[] { false, true, true }, new[] { load.Enabled, unload.Enabled, reload.Enabled });
+                reload.PerformClick();
+                Assert.Equal(2, Regex.Matches(said.ToString(), @"OnPluginLoad \S*EditedPlugin.cs -> True").Count);
+                unload.PerformClick();
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            Assert.Equal(-1, HostModel.Instance.GetPluginRankFromFileName("EditedPlugin.cs"));
+            Assert.Equal(new[] { true, false, false }, new[] { load.Enabled, unload.Enabled, reload.Enabled });
+        }
+
+        [Fact]
+        public void J29_TestSdkTabCallsTheLiveSessionWithTypedArguments()
+        {
+            MainEditorForm form = _editor.Form;
+            form.tcEditors.SelectedTab = form.tcEditors.TabPages.Cast<TabPage>().Single(page => page.Text == "Test SDK");
+            ComboBox classes = Field<ComboBox>("cbClasses");
+            ComboBox methods = Field<ComboBox>("cbMethods");
+            Assert.Equal(new[] { "Appli", "Appli.Catalog", "Appli.Dico", "Appli.Scene" }, classes.Items.Cast<object>().Select(item => classes.GetItemText(item)));
+
+            classes.SelectedIndex = classes.FindStringExact("Appli.Scene");
+            methods.SelectedIndex = methods.FindStringExact("ObjectGetInfo");
+            DataGridView grid = Field<DataGridView>("dataGridView1");
+            Assert.Equal(new[] { "System.Int32", "ALVIMEX.SDK.SceneEnum+ObjectInfo" }, grid.Rows.Cast<DataGridViewRow>().Select(row => row.Cells[1].Value));
+            Assert.IsType<DataGridViewComboBoxCell>(grid.Rows[1].Cells[2]);
+            // A person types the object id, picks the info, and presses Enter in the grid.
+            grid.Rows[0].Cells[2].Value = "2";
+            grid.Rows[1].Cells[2].Value = "REF";
+            typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Return) });
+            Assert.Equal("ObjectGetInfo(2,ALVIMEX.SDK.SceneEnum.ObjectInfo.REF); -> B60", LastOutput);
+
+            // The arguments are kept per class and method: back on the method, the grid has them again.
+            methods.SelectedIndex = methods.FindStringExact("SceneGetObjectsNb");
+            methods.SelectedIndex = methods.FindStringExact("ObjectGetInfo");
+            Assert.Equal("2", grid.Rows[0].Cells[2].Value);
+            Assert.Equal("REF", grid.Rows[1].Cells[2].Value);
+        }
+
+        [Fact]
+        public void J30_JavaScriptExecuteNeedsTheScriptControl()
+        {
+            MainEditorForm form = _editor.Form;
+            OpenTab(form, TempSource("Sum.js", "function Sum(a, b) {\n    return a + b;\n}\n"));
+            Assert.Equal("Sum(a, b)", Field<ComboBox>("cbMethods").Text);
+
+            // A 64-bit process creates no script control: the call fails and Output says so.
+            Assert.Null(form.ScriptOcx);
+            Pick("miCodeExecute");
+            Assert.StartsWith("Sum(a, b) -> Object reference not set to an instance of an object", LastOutput);
+
+            // As in a 32-bit process: the script runs, with the parameters' names as the arguments' text.
+            form.ScriptOcx = new MSScriptControl.ScriptControl { Language = "JScript" };
+            Pick("miSave");
+            Pick("miCodeExecute");
+            Assert.Equal("Sum(a, b) -> a b", LastOutput);
         }
     }
 }
