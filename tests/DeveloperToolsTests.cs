@@ -260,6 +260,13 @@ namespace ALVIMEX.Tests
             error.Selected = true;
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(errors, new object[] { EventArgs.Empty });
             Assert.Equal(new Point(38, 4), Edit.Position);
+
+            // After a '.', the members of the SDK type before it (the window registers the SDK with the parser).
+            Edit.TextBox.SelectedText = "Appli.";
+            Edit.AskCompletion('.');
+            ListBox members = Edit.Controls.OfType<ListBox>().Single();
+            Assert.True(members.Visible);
+            Assert.Contains("GetLanguage", members.Items.Cast<object>().Select(item => item.ToString()));
             File.Delete(file);
         }
 

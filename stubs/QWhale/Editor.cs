@@ -4,7 +4,8 @@
  * what a person types goes into the source (one undo step a change, Insert toggles overwrite), the
  * caret and the selection are the box's, Cut/Copy/Paste go through the clipboard, and find,
  * replace and go-to-line are modal dialogs (Dialogs.cs). A completion character ('.', '(' or ',')
- * asks the form for a provider and lists its members under the caret. Not drawn: syntax colours,
+ * offers the parser's provider (after a '.', the members of a registered type), asks the form, and
+ * lists what the provider holds under the caret. Not drawn: syntax colours,
  * custom drawing (CustomDraw is never raised), the gutter and outlining (their options are kept).
  */
 using System;
@@ -433,6 +434,12 @@ namespace QWhale.Editor
         public void AskCompletion(char keyChar)
         {
             CodeCompletionArgs args = new CodeCompletionArgs(keyChar == '.' ? CodeCompletionType.MemberList : CodeCompletionType.Parameter, keyChar);
+            SyntaxParser parser = Lexer as SyntaxParser;
+            if (parser != null && keyChar == '.')
+            {
+                args.Provider = parser.CompletionProvider(_source.Text.Substring(0, QWhale.Editor.TextSource.TextSource.IndexOf(_source.Text, _source.Position)));
+                args.NeedShow = args.Provider != null;
+            }
             NeedCodeCompletion?.Invoke(this, args);
             if (args.NeedShow && args.Provider != null && args.Provider.Any())
             {

@@ -112,6 +112,12 @@ namespace QWhale.Syntax.Parsers
 
         protected abstract SyntaxNode Parse(string text, IList<ISyntaxError> errors);
 
+        /// <summary>What to offer after a completion character, given the text before the caret.</summary>
+        public virtual ICodeCompletionProvider CompletionProvider(string textBefore)
+        {
+            return null;
+        }
+
         /// <summary>
         /// The deepest node whose span holds the point.
         /// </summary>
@@ -180,6 +186,29 @@ namespace QWhale.Syntax.Parsers
             {
                 Namespaces.Add(name);
             }
+        }
+
+        /// <summary>
+        /// After a '.', the public members of the registered type whose name stands before it (its
+        /// simple name in a registered namespace, or its full name), or null.
+        /// </summary>
+        public override ICodeCompletionProvider CompletionProvider(string textBefore)
+        {
+            string name = new string(textBefore.TrimEnd('.').Reverse().TakeWhile(c => char.IsLetterOrDigit(c) || c == '_' || c == '.').Reverse().ToArray());
+            Type type = Assemblies.SelectMany(assembly => assembly.GetExportedTypes()).FirstOrDefault(t => t.FullName == name || (t.Name == name && Namespaces.Contains(t.Namespace)));
+            if (type == null)
+            {
+                return null;
+            }
+            ListMembers members = new ListMembers();
+            foreach (MemberInfo member in type.GetMembers(BindingFlags.Public | BindingFlags.Instance | BindingFlags.Static | BindingFlags.DeclaredOnly).Where(m => !(m is MethodInfo && ((MethodInfo)m).IsSpecialName)).GroupBy(m => m.Name).Select(g => g.First()))
+            {
+                IListMember item = members.AddListMember();
+                item.Name = member.Name;
+                item.DisplayText = member.Name;
+                item.Description = member.ToString();
+            }
+            return members;
         }
     }
 
