@@ -26,14 +26,12 @@ namespace QWhale.Syntax
     }
 
     /// <summary>
-    /// A language scheme: the plain XML of the files in schemes/, e.g.
-    /// &lt;Scheme&gt;&lt;FileType&gt;c#&lt;/FileType&gt;&lt;Extensions&gt;.cs&lt;/Extensions&gt;&lt;/Scheme&gt;.
+    /// A language scheme: the plain XML of the files in schemes/, which names the language type,
+    /// e.g. &lt;Scheme&gt;&lt;FileType&gt;c#&lt;/FileType&gt;&lt;/Scheme&gt;.
     /// </summary>
     public class Scheme : IScheme, IImport
     {
         public string FileType { get; set; } = string.Empty;
-
-        public string Extensions { get; set; } = string.Empty;
 
         public void LoadFile(string fileName)
         {
@@ -45,7 +43,6 @@ namespace QWhale.Syntax
             XmlDocument doc = new XmlDocument();
             doc.LoadXml(xml);
             FileType = doc.DocumentElement.SelectSingleNode("FileType")?.InnerText ?? string.Empty;
-            Extensions = doc.DocumentElement.SelectSingleNode("Extensions")?.InnerText ?? string.Empty;
         }
     }
 
