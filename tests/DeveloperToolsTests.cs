@@ -91,8 +91,8 @@ namespace ALVIMEX.Tests
             get { return Field<ToolStripStatusLabel>("sslPosition").Text + " " + Field<ToolStripStatusLabel>("sslModified").Text + " " + Field<ToolStripStatusLabel>("sslOverwrite").Text; }
         }
 
-        /// <summary>Runs the call; once a dialog of type T shows, a person uses it (on its own thread).</summary>
-        private static void Answers<T>(Action call, Action<T> use) where T : Form
+        /// <summary>Runs the call; once a dialog of type T (named typeName, if given) shows, a person uses it (on its own thread).</summary>
+        private static void Answers<T>(Action call, Action<T> use, string typeName = null) where T : Form
         {
             bool done = false;
             Thread person = new Thread(() =>
@@ -100,7 +100,7 @@ namespace ALVIMEX.Tests
                 for (int i = 0; i < 300 && !done; i++)
                 {
                     Thread.Sleep(100);
-                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(form => form.Visible);
+                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(form => form.Visible && (typeName == null || form.GetType().Name == typeName));
                     if (dialog != null)
                     {
                         dialog.Invoke(new Action(() => use(dialog)));
@@ -156,7 +156,7 @@ namespace ALVIMEX.Tests
         }
 
         [Fact]
-        public void J24_EditingNewOpenSaveUndoClipboardFindReplaceGoto()
+        public void J24_EditingNewOpenSaveSaveAsUndoClipboardFindReplaceGoto()
         {
             MainEditorForm form = _editor.Form;
             // File > New lists the blank templates, Samples the others.
@@ -183,6 +183,14 @@ namespace ALVIMEX.Tests
             Pick("miSave");
             Assert.Equal("class A\n{\n    int x = 42;\n}\n", File.ReadAllText(file));
             Assert.DoesNotContain("Modified", Status);
+            string copy = Path.ChangeExtension(file, ".copy.cs");
+            Answers<Form>(() => Pick("miSaveAs"), dialog =>
+            {
+                dialog.Controls.OfType<ComboBox>().Last(box => box.GetType() == typeof(ComboBox)).Text = Path.GetFileName(copy);
+                ((Button)dialog.AcceptButton).PerformClick();
+            }, "DialogForm");
+            Assert.Equal(Path.GetFileName(copy), form.tcEditors.SelectedTab.Text);
+            Assert.Equal(File.ReadAllText(file), File.ReadAllText(copy));
 
             // Clipboard: cut the field's name, paste it twice.
             Select("x =", 1);
@@ -222,11 +230,12 @@ namespace ALVIMEX.Tests
 
             // The tab's menu: copy the full path, close the page.
             Field<ToolStripMenuItem>("copyPathToolStripMenuItem").PerformClick();
-            Assert.Equal(file, Clipboard.GetText());
+            Assert.Equal(copy, Clipboard.GetText());
             int tabs = form.tcEditors.TabCount;
             Field<ToolStripMenuItem>("cmiRemovePage").PerformClick();
             Assert.Equal(tabs - 1, form.tcEditors.TabCount);
             File.Delete(file);
+            File.Delete(copy);
         }
 
         [Fact]

@@ -47,8 +47,8 @@ namespace SyntaxEditor
             return null;
         }
         /// <summary>
-        /// Keeps scanning after a match, so with duplicate names the last matching item becomes the
-        /// cell's Value. No match leaves Value untouched, and the return is null either way.
+        /// Keeps scanning after a match, so with duplicate names the last matching item's name becomes
+        /// the cell's Value. No match leaves Value untouched, and the return is null either way.
         /// </summary>
         public static Enum Select(DataGridViewComboBoxCell cbCell, string value)
         {
