@@ -348,6 +348,7 @@ namespace ALVIMEX.Tests
             Assert.Equal("Objects()", Field<ComboBox>("cbMethods").Text);
             Pick("miCodeExecute");
             Assert.Equal("Objects() -> 3", LastOutput);
+            Directory.Delete(Path.GetDirectoryName(file), true);
         }
 
         [Fact]
@@ -380,6 +381,7 @@ namespace ALVIMEX.Tests
             }
             Assert.Equal(-1, HostModel.Instance.GetPluginRankFromFileName("EditedPlugin.cs"));
             Assert.Equal(new[] { true, false, false }, new[] { load.Enabled, unload.Enabled, reload.Enabled });
+            Directory.Delete(Path.GetDirectoryName(file), true);
         }
 
         [Fact]
@@ -413,7 +415,8 @@ namespace ALVIMEX.Tests
         public void J30_JavaScriptExecuteNeedsTheScriptControl()
         {
             MainEditorForm form = _editor.Form;
-            OpenTab(form, TempSource("Sum.js", "function Sum(a, b) {\n    return a + b;\n}\n"));
+            string file = TempSource("Sum.js", "function Sum(a, b) {\n    return a + b;\n}\n");
+            OpenTab(form, file);
             Assert.Equal("Sum(a, b)", Field<ComboBox>("cbMethods").Text);
 
             // A 64-bit process creates no script control: the call fails and Output says so.
@@ -426,6 +429,7 @@ namespace ALVIMEX.Tests
             Pick("miSave");
             Pick("miCodeExecute");
             Assert.Equal("Sum(a, b) -> a b", LastOutput);
+            Directory.Delete(Path.GetDirectoryName(file), true);
         }
     }
 }
