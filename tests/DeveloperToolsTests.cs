@@ -243,20 +243,20 @@ namespace ALVIMEX.Tests
         {
             MainEditorForm form = _editor.Form;
             string file = Path.Combine(Path.GetTempPath(), "DeveloperToolsTests_" + Guid.NewGuid().ToString("N") + ".cs");
-            File.WriteAllText(file, "namespace N\n{\n    public class A\n    {\n        public int One() { return 1; }\n        private string Two(ref int a, string b) { return b; }\n    }\n}\n");
+            File.WriteAllText(file, "using ALVIMEX.SDK;\nnamespace N\n{\n    public class A\n    {\n        public int One() { return 1; }\n        private string Two(ref int a, string b) { return b; }\n    }\n}\n");
             OpenTab(form, file);
 
             TreeView explorer = Field<TreeView>("tvSyntax");
             string[] texts = explorer.Nodes.Cast<TreeNode>().SelectMany(Flatten).Select(node => node.Text).ToArray();
-            Assert.Equal(new[] { "Unit : ", "Namespace : N", "Class : A", "Method : One", "Method : Two" }, texts);
+            Assert.Equal(new[] { "Unit : ", "Using : ALVIMEX.SDK", "Namespace : N", "Class : A", "Method : One", "Method : Two" }, texts);
 
             // The combos follow the caret: the class of the caret, then the method it stands in.
             ComboBox classes = Field<ComboBox>("cbClasses");
             ComboBox methods = Field<ComboBox>("cbMethods");
             Assert.Equal("N.A", classes.Text);
-            Edit.Position = new Point(20, 5);
+            Edit.Position = new Point(20, 6);
             Assert.Equal("Two( ref int a, string b)", methods.Text);
-            Edit.Position = new Point(20, 4);
+            Edit.Position = new Point(20, 5);
             Assert.Equal("One()", methods.Text);
 
             // An error in the text fills the error list; a double-click on it selects it.
@@ -264,18 +264,18 @@ namespace ALVIMEX.Tests
             Edit.TextBox.SelectedText = "1 ";
             ListView errors = Field<ListView>("syntaxErrorsListView");
             ListViewItem error = errors.Items.Cast<ListViewItem>().Single();
-            Assert.Equal(new[] { "4", "37", "; expected" }, error.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(item => item.Text));
+            Assert.Equal(new[] { "5", "37", "; expected" }, error.SubItems.Cast<ListViewItem.ListViewSubItem>().Select(item => item.Text));
             Edit.Position = Point.Empty;
             error.Selected = true;
             typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(errors, new object[] { EventArgs.Empty });
-            Assert.Equal(new Point(38, 4), Edit.Position);
+            Assert.Equal(new Point(38, 5), Edit.Position);
 
             // After a '.', the members of the SDK type before it (the window registers the SDK with the parser).
             Edit.TextBox.SelectedText = "Appli.";
             Edit.AskCompletion('.');
             ListBox members = Edit.Controls.OfType<ListBox>().Single();
             Assert.True(members.Visible);
-            Assert.Contains("GetLanguage", members.Items.Cast<object>().Select(item => item.ToString()));
+            Assert.Contains("GetVersion", members.Items.Cast<object>().Select(item => item.ToString()));
             File.Delete(file);
         }
 

@@ -190,12 +190,13 @@ namespace QWhale.Syntax.Parsers
 
         /// <summary>
         /// After a '.', the public members of the registered type whose name stands before it (its
-        /// simple name in a registered namespace, or its full name), or null.
+        /// simple name in a registered namespace, one the text imports first, or its full name), or null.
         /// </summary>
         public override ICodeCompletionProvider CompletionProvider(string textBefore)
         {
             string name = new string(textBefore.TrimEnd('.').Reverse().TakeWhile(c => char.IsLetterOrDigit(c) || c == '_' || c == '.').Reverse().ToArray());
-            Type type = Assemblies.SelectMany(assembly => assembly.GetExportedTypes()).FirstOrDefault(t => t.FullName == name || (t.Name == name && Namespaces.Contains(t.Namespace)));
+            Type[] types = Assemblies.SelectMany(assembly => assembly.GetExportedTypes()).Where(t => t.FullName == name || (t.Name == name && Namespaces.Contains(t.Namespace))).ToArray();
+            Type type = types.FirstOrDefault(t => textBefore.Contains("using " + t.Namespace + ";") || textBefore.Contains("Imports " + t.Namespace)) ?? types.FirstOrDefault();
             if (type == null)
             {
                 return null;
