@@ -289,7 +289,7 @@ namespace QWhale.Syntax.Parsers
                     Cs.BaseFieldDeclarationSyntax field = (Cs.BaseFieldDeclarationSyntax)child;
                     foreach (Cs.VariableDeclaratorSyntax variable in field.Declaration.Variables)
                     {
-                        SyntaxNode item = parent.Add(Member(child is Cs.EventFieldDeclarationSyntax ? NetNodeType.Event : NetNodeType.Field, variable.Identifier.Text, field, field.Declaration.Type, null));
+                        parent.Add(Member(child is Cs.EventFieldDeclarationSyntax ? NetNodeType.Event : NetNodeType.Field, variable.Identifier.Text, field, field.Declaration.Type, null));
                     }
                     continue;
                 }
