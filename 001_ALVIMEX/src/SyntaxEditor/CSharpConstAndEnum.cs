@@ -47,8 +47,8 @@ namespace SyntaxEditor
             return null;
         }
         /// <summary>
-        /// Keeps scanning after a match, so with duplicate names the last matching item becomes the
-        /// cell's Value. No match leaves Value untouched, and the return is null either way.
+        /// Keeps scanning after a match, so with duplicate names the last matching item's name becomes
+        /// the cell's Value. No match leaves Value untouched, and the return is null either way.
         /// </summary>
         public static Enum Select(DataGridViewComboBoxCell cbCell, string value)
         {
@@ -56,7 +56,7 @@ namespace SyntaxEditor
             foreach (var item in cbCell.Items)
             {
                 if ((item as EnumItem).Name == value)
-                    cbCell.Value = item;
+                    cbCell.Value = (item as EnumItem).Name;
             }
             return null;
         }
