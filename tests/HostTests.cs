@@ -51,12 +51,20 @@ namespace TestPlugin
             ProcessStartInfo start = new ProcessStartInfo("mono", "Host.exe Sample.scn") { WorkingDirectory = folder, UseShellExecute = false, RedirectStandardInput = true, RedirectStandardOutput = true };
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
             start.EnvironmentVariables.Remove("ALVIMEX_HOST_MODEL");
+            // A home of its own: Mono's file dialog keeps its last folder in ~/.mono/mwf_config, and a folder since deleted
+            // sends it to the Desktop, which may not exist, so it refuses the typed name with a message.
+            start.EnvironmentVariables["HOME"] = folder;
             using (Process host = Process.Start(start))
             {
+                // Read while the host runs, so a host that never exits is killed and fails with what it printed.
+                System.Threading.Tasks.Task<string> reading = host.StandardOutput.ReadToEndAsync();
                 host.StandardInput.Write(commands);
                 host.StandardInput.Close();
-                string output = host.StandardOutput.ReadToEnd();
-                Assert.True(host.WaitForExit(120000), output);
+                bool exited = host.WaitForExit(120000);
+                if (!exited)
+                    host.Kill();
+                string output = reading.Wait(10000) ? reading.Result : "(output not read)";
+                Assert.True(exited, "the host did not exit within 2 minutes and was killed; it printed:\n" + output);
                 if (inspect != null)
                     inspect(folder);
                 Directory.Delete(folder, true);

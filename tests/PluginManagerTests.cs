@@ -14,6 +14,7 @@ namespace ALVIMEX.Tests
     {
         private const string PersonPlugin = @"
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Threading;
@@ -59,31 +60,45 @@ namespace PersonAtTheWindow
                 return ""no window"";
             TabControl tabs = Field<TabControl>(form, ""tabControl"");
             string seen = string.Empty;
-            bool done = false;
-            // The person reads a message and closes it, or types the file's name in the file dialog and opens it.
-            Thread person = new Thread(() =>
+            List<Form> answered = new List<Form>();
+            // The person reads a message and closes it, or, once the file dialog is ready, types the file's name in it and
+            // opens it. The timer ticks on this thread, inside the message's or the dialog's own loop, so the forms are
+            // read where they live; each answer comes after the tick, as a click does.
+            System.Windows.Forms.Timer person = new System.Windows.Forms.Timer();
+            person.Interval = 100;
+            person.Tick += (sender, e) =>
             {
-                while (!done && seen.Length == 0)
-                {
-                    Thread.Sleep(100);
-                    foreach (Form f in OpenForms())
-                        if (f.GetType().Name.Contains(""MessageBox""))
+                Form[] open = OpenForms();
+                bool message = false;
+                foreach (Form f in open)
+                    if (f.GetType().Name.Contains(""MessageBox""))
+                    {
+                        message = true;
+                        if (!answered.Contains(f))
                         {
-                            seen = ""message "" + Field<string>(f, ""msgbox_text"");
+                            answered.Add(f);
+                            seen += "" | message "" + Field<string>(f, ""msgbox_text"");
                             f.BeginInvoke(new Action(f.Close));
                         }
-                        else if (f.GetType().Name == ""DialogForm"")
+                    }
+                foreach (Form f in open)
+                    if (!message && f.GetType().Name == ""DialogForm"" && Ready(Field<FileDialog>(f, ""owner"")))
+                    {
+                        FileDialog dialog = Field<FileDialog>(f, ""owner"");
+                        if (answered.Contains(f))
+                            f.BeginInvoke(new Action(f.Close)); // still open after its answer: it refused the name, the person gives up
+                        else
                         {
-                            FileDialog dialog = Field<FileDialog>(f, ""owner"");
-                            seen = ""picked "" + name;
+                            answered.Add(f);
+                            seen += "" | picked "" + name;
                             f.BeginInvoke(new Action(() =>
                             {
                                 Field<ComboBox>(dialog, ""fileNameComboBox"").Text = Path.Combine(HostModel.Instance.ExeDir, name);
                                 Field<Button>(dialog, ""openSaveButton"").PerformClick();
                             }));
                         }
-                }
-            });
+                    }
+            };
             person.Start();
             switch (words[1])
             {
@@ -94,15 +109,20 @@ namespace PersonAtTheWindow
                 case ""open"": Field<ToolStripButton>(form, ""fileOpenButton"").PerformClick(); break;
                 case ""menu"": Field<ToolStripMenuItem>(form, name).PerformClick(); break;
             }
-            done = true;
-            person.Join();
-            string shown = string.Format(""windows {0} visible {1}{2} | tab {3}:"", count, form.Visible, seen.Length > 0 ? "" | "" + seen : string.Empty, tabs.SelectedTab.Text);
+            person.Dispose();
+            string shown = string.Format(""windows {0} visible {1}{2} | tab {3}:"", count, form.Visible, seen, tabs.SelectedTab.Text);
             foreach (Control control in form.Controls)
                 shown += string.Format("" {0}={1}"", control.Name, control.Enabled);
             foreach (ListViewItem row in List(form, tabs).Items)
                 shown += string.Format("" | [{0}] {1}, {2}, {3}, {4}, {5}, {6}{7}"", row.Checked ? ""x"" : "" "", row.SubItems[1].Text, row.SubItems[2].Text, row.SubItems[3].Text,
                     row.SubItems[4].Text, row.SubItems[5].Text, row.BackColor.Name, string.IsNullOrEmpty(row.ToolTipText) ? string.Empty : "", tip "" + row.ToolTipText);
             return shown;
+        }
+        /// <summary>The file dialog's Open button can be clicked and it has read its folder: Mono reads it on a thread that then posts to the dialog.</summary>
+        private static bool Ready(FileDialog dialog)
+        {
+            Thread reading = Field<Thread>(Field<object>(dialog, ""vfs""), ""worker"");
+            return Field<Button>(dialog, ""openSaveButton"").CanSelect && (reading == null || !reading.IsAlive);
         }
         private static ListView List(Form form, TabControl tabs)
         {
