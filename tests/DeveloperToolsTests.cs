@@ -347,7 +347,7 @@ namespace ALVIMEX.Tests
             Assert.Equal("Sample.Counter", Field<ComboBox>("cbClasses").Text);
             Assert.Equal("Objects()", Field<ComboBox>("cbMethods").Text);
             Pick("miCodeExecute");
-            Assert.Equal("Objects() -> 3", LastOutput);
+            Assert.Equal("Objects() -> 4", LastOutput);
             Directory.Delete(Path.GetDirectoryName(file), true);
         }
 
