@@ -99,6 +99,31 @@ namespace QWhale.Editor
 
 namespace QWhale.Editor.Dialogs
 {
+    /// <summary>What the dialogs share: their fixed frame, and OK and Cancel buttons.</summary>
+    internal static class DialogLayout
+    {
+        /// <summary>A fixed dialog of that client size, centred on its owner, off the taskbar.</summary>
+        public static void Frame(Form form, int width, int height)
+        {
+            form.FormBorderStyle = FormBorderStyle.FixedDialog;
+            form.StartPosition = FormStartPosition.CenterParent;
+            form.ClientSize = new Size(width, height);
+            form.MinimizeBox = form.MaximizeBox = form.ShowInTaskbar = false;
+        }
+
+        /// <summary>OK at that place and Cancel beside it, added last; Enter and Escape press them.</summary>
+        public static void AddOkCancel(Form form, int left, int top)
+        {
+            Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
+            Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
+            ok.SetBounds(left, top, 75, 23);
+            cancel.SetBounds(left + 85, top, 75, 23);
+            form.Controls.AddRange(new Control[] { ok, cancel });
+            form.AcceptButton = ok;
+            form.CancelButton = cancel;
+        }
+    }
+
     /// <summary>
     /// Find (and replace) in one editor: Find next, Replace, Replace all; not found is said in the
     /// dialog.
@@ -117,10 +142,7 @@ namespace QWhale.Editor.Dialogs
 
         public SearchModalDialog()
         {
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(420, 130);
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
+            DialogLayout.Frame(this, 420, 130);
             Control[] controls = { new Label { Text = "Find what:" }, FindText, FindNext, new Label { Text = "Replace with:" }, ReplaceText, ReplaceButton, MatchCase, WholeWord, ReplaceAllButton, Status };
             for (int i = 0; i < controls.Length; i++)
             {
@@ -169,18 +191,10 @@ namespace QWhale.Editor.Dialogs
         public GotoLineDialog()
         {
             Text = "Go to line";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(260, 75);
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
-            Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
+            DialogLayout.Frame(this, 260, 75);
             Line.SetBounds(10, 10, 240, 23);
-            ok.SetBounds(90, 42, 75, 23);
-            cancel.SetBounds(175, 42, 75, 23);
-            Controls.AddRange(new Control[] { Line, ok, cancel });
-            AcceptButton = ok;
-            CancelButton = cancel;
+            Controls.Add(Line);
+            DialogLayout.AddOkCancel(this, 90, 42);
         }
 
         public void Execute(SyntaxEdit edit)
@@ -207,23 +221,14 @@ namespace QWhale.Editor.Dialogs
         public DlgSyntaxSettings()
         {
             Text = "Options";
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(300, 160);
-            MinimizeBox = MaximizeBox = ShowInTaskbar = false;
-            Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
-            Button cancel = new Button { Text = "Cancel", DialogResult = DialogResult.Cancel };
+            DialogLayout.Frame(this, 300, 160);
             Control[] controls = { new Label { Text = "Font:" }, FontName, new Label { Text = "Size:" }, FontSize, WordWrap, AllowOutlining };
             for (int i = 0; i < controls.Length; i++)
             {
                 controls[i].SetBounds(10 + (i % 2) * 90, 10 + (i / 2) * 30, i % 2 == 0 ? 80 : 200, 23);
                 Controls.Add(controls[i]);
             }
-            ok.SetBounds(130, 125, 75, 23);
-            cancel.SetBounds(215, 125, 75, 23);
-            Controls.AddRange(new Control[] { ok, cancel });
-            AcceptButton = ok;
-            CancelButton = cancel;
+            DialogLayout.AddOkCancel(this, 130, 125);
             Load += (sender, e) =>
             {
                 FontName.Text = SyntaxSettings.FontName;

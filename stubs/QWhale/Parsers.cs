@@ -211,6 +211,21 @@ namespace QWhale.Syntax.Parsers
             }
             return members;
         }
+
+        /// <summary>The text's Roslyn tree, by the language's own parser.</summary>
+        protected abstract Microsoft.CodeAnalysis.SyntaxTree ParseTree(string text);
+
+        /// <summary>Adds the declarations under the Roslyn node as nodes under the parent, and theirs under them.</summary>
+        protected abstract void AddChildren(SyntaxNode parent, Microsoft.CodeAnalysis.SyntaxNode syntax);
+
+        protected override SyntaxNode Parse(string text, IList<ISyntaxError> errors)
+        {
+            Microsoft.CodeAnalysis.SyntaxTree tree = ParseTree(text);
+            AddErrors(tree.GetDiagnostics(), errors);
+            SyntaxNode root = NewNode(NetNodeType.Unit, string.Empty, tree.GetRoot().GetLocation());
+            AddChildren(root, tree.GetRoot());
+            return root;
+        }
     }
 
     public class CsParser : NetSyntaxParser
@@ -220,16 +235,12 @@ namespace QWhale.Syntax.Parsers
             SetFileType("c#");
         }
 
-        protected override SyntaxNode Parse(string text, IList<ISyntaxError> errors)
+        protected override Microsoft.CodeAnalysis.SyntaxTree ParseTree(string text)
         {
-            Microsoft.CodeAnalysis.SyntaxTree tree = Microsoft.CodeAnalysis.CSharp.CSharpSyntaxTree.ParseText(text);
-            AddErrors(tree.GetDiagnostics(), errors);
-            SyntaxNode root = NewNode(NetNodeType.Unit, string.Empty, tree.GetRoot().GetLocation());
-            AddChildren(root, tree.GetRoot());
-            return root;
+            return Microsoft.CodeAnalysis.CSharp.CSharpSyntaxTree.ParseText(text);
         }
 
-        private static void AddChildren(SyntaxNode parent, Microsoft.CodeAnalysis.SyntaxNode syntax)
+        protected override void AddChildren(SyntaxNode parent, Microsoft.CodeAnalysis.SyntaxNode syntax)
         {
             foreach (Microsoft.CodeAnalysis.SyntaxNode child in syntax.ChildNodes())
             {
@@ -327,16 +338,12 @@ namespace QWhale.Syntax.Parsers
             SetFileType("vb");
         }
 
-        protected override SyntaxNode Parse(string text, IList<ISyntaxError> errors)
+        protected override Microsoft.CodeAnalysis.SyntaxTree ParseTree(string text)
         {
-            Microsoft.CodeAnalysis.SyntaxTree tree = Microsoft.CodeAnalysis.VisualBasic.VisualBasicSyntaxTree.ParseText(text);
-            AddErrors(tree.GetDiagnostics(), errors);
-            SyntaxNode root = NewNode(NetNodeType.Unit, string.Empty, tree.GetRoot().GetLocation());
-            AddChildren(root, tree.GetRoot());
-            return root;
+            return Microsoft.CodeAnalysis.VisualBasic.VisualBasicSyntaxTree.ParseText(text);
         }
 
-        private static void AddChildren(SyntaxNode parent, Microsoft.CodeAnalysis.SyntaxNode syntax)
+        protected override void AddChildren(SyntaxNode parent, Microsoft.CodeAnalysis.SyntaxNode syntax)
         {
             foreach (Microsoft.CodeAnalysis.SyntaxNode child in syntax.ChildNodes())
             {
