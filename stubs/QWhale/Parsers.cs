@@ -372,7 +372,7 @@ namespace QWhale.Syntax.Parsers
                     node = NewNode(NetNodeType.Enum, type.Identifier.Text, child.GetLocation());
                     node.AddAttribute(NetNodeType.Access, Access(type.Modifiers));
                 }
-                else if (child is Vb.MethodBlockBaseSyntax || child is Vb.MethodBaseSyntax)
+                else if (child is Vb.MethodBlockBaseSyntax || (child is Vb.MethodBaseSyntax && !(child.Parent is Vb.MethodBlockBaseSyntax || child.Parent is Vb.PropertyBlockSyntax || child.Parent is Vb.EventBlockSyntax)))
                 {
                     Vb.MethodBaseSyntax method = child is Vb.MethodBlockBaseSyntax ? ((Vb.MethodBlockBaseSyntax)child).BlockStatement : (Vb.MethodBaseSyntax)child;
                     node = Member(method, child.GetLocation());
