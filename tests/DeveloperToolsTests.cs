@@ -7,7 +7,6 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text.RegularExpressions;
-using System.Threading;
 using System.Windows.Forms;
 using ALVIMEX.SDK;
 using QWhale.Editor;
@@ -72,7 +71,7 @@ namespace ALVIMEX.Tests
 
         private T Field<T>(string name)
         {
-            return (T)typeof(MainEditorForm).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(_editor.Form);
+            return Person.Field<T>(_editor.Form, name);
         }
 
         /// <summary>A person picks a menu item of the editor window.</summary>
@@ -89,29 +88,6 @@ namespace ALVIMEX.Tests
         private string Status
         {
             get { return Field<ToolStripStatusLabel>("sslPosition").Text + " " + Field<ToolStripStatusLabel>("sslModified").Text + " " + Field<ToolStripStatusLabel>("sslOverwrite").Text; }
-        }
-
-        /// <summary>Runs the call; once a dialog of type T (named typeName, if given) shows, a person uses it (on its own thread).</summary>
-        private static void Answers<T>(Action call, Action<T> use, string typeName = null) where T : Form
-        {
-            bool done = false;
-            Thread person = new Thread(() =>
-            {
-                for (int i = 0; i < 300 && !done; i++)
-                {
-                    Thread.Sleep(100);
-                    T dialog = Application.OpenForms.OfType<T>().FirstOrDefault(form => form.Visible && (typeName == null || form.GetType().Name == typeName));
-                    if (dialog != null)
-                    {
-                        dialog.Invoke(new Action(() => use(dialog)));
-                        done = true;
-                    }
-                }
-            });
-            person.Start();
-            call();
-            person.Join();
-            Assert.True(done, typeof(T).Name + " did not show");
         }
 
         /// <summary>A person selects length characters from the first occurrence of text.</summary>
@@ -184,11 +160,11 @@ namespace ALVIMEX.Tests
             Assert.Equal("class A\n{\n    int x = 42;\n}\n", File.ReadAllText(file));
             Assert.DoesNotContain("Modified", Status);
             string copy = Path.ChangeExtension(file, ".copy.cs");
-            Answers<Form>(() => Pick("miSaveAs"), dialog =>
+            Assert.True(Person.Uses<Form>(() => Pick("miSaveAs"), dialog =>
             {
                 dialog.Controls.OfType<ComboBox>().Last(box => box.GetType() == typeof(ComboBox)).Text = Path.GetFileName(copy);
                 ((Button)dialog.AcceptButton).PerformClick();
-            }, "DialogForm");
+            }, "DialogForm"));
             Assert.Equal(Path.GetFileName(copy), form.tcEditors.SelectedTab.Text);
             Assert.Equal(File.ReadAllText(file), File.ReadAllText(copy));
 
@@ -205,27 +181,27 @@ namespace ALVIMEX.Tests
 
             // Find, replace, go to line: the person fills the dialogs.
             Edit.Position = Point.Empty;
-            Answers<SearchModalDialog>(() => Pick("miFind"), dialog =>
+            Assert.True(Person.Uses<SearchModalDialog>(() => Pick("miFind"), dialog =>
             {
                 dialog.FindText.Text = "XX";
                 dialog.FindNext.PerformClick();
                 dialog.Close();
-            });
+            }));
             Assert.Equal("xx", Edit.TextBox.SelectedText);
-            Answers<SearchModalDialog>(() => Pick("miReplace"), dialog =>
+            Assert.True(Person.Uses<SearchModalDialog>(() => Pick("miReplace"), dialog =>
             {
                 dialog.FindText.Text = "xx";
                 dialog.ReplaceText.Text = "count";
                 dialog.ReplaceAllButton.PerformClick();
                 Assert.Equal("1 replaced", dialog.Status.Text);
                 dialog.Close();
-            });
+            }));
             Assert.Contains("int count = 42;", Edit.Source.Text);
-            Answers<GotoLineDialog>(() => Pick("miGoto"), dialog =>
+            Assert.True(Person.Uses<GotoLineDialog>(() => Pick("miGoto"), dialog =>
             {
                 dialog.Line.Value = 4;
                 dialog.AcceptButton.PerformClick();
-            });
+            }));
             Assert.Equal(new Point(0, 3), Edit.Position);
 
             // The tab's menu: copy the full path, close the page.
@@ -289,12 +265,12 @@ namespace ALVIMEX.Tests
         {
             MainEditorForm form = _editor.Form;
             OpenTab(form, Path.Combine(Path.GetDirectoryName(typeof(MainEditorForm).Assembly.Location), "src", "Vb.Plugin0.Blank.vb"));
-            Answers<DlgSyntaxSettings>(() => Pick("miOptions"), dialog =>
+            Assert.True(Person.Uses<DlgSyntaxSettings>(() => Pick("miOptions"), dialog =>
             {
                 dialog.FontSize.Value = 14;
                 dialog.WordWrap.Checked = true;
                 dialog.AcceptButton.PerformClick();
-            });
+            }));
             foreach (TabPage page in form.tcEditors.TabPages)
             {
                 SyntaxEdit edit = page.Controls.OfType<SyntaxEdit>().SingleOrDefault();

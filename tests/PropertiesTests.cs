@@ -93,11 +93,6 @@ namespace ALVIMEX.Tests
             }
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(owner);
-        }
-
         private static GridItem Row(PropertyGrid grid, string label)
         {
             GridItem root = grid.SelectedGridItem;
@@ -157,11 +152,11 @@ namespace ALVIMEX.Tests
             {
                 host.Select(2);
                 ArticleExplorerForm form = host.Open<ArticleExplorerForm>(host.Plugin.ShowArticleExplorer);
-                TreeView tree = Field<TreeView>(form, "ArticleTreeView");
+                TreeView tree = Person.Field<TreeView>(form, "ArticleTreeView");
                 Assert.Same(host.Window, form.Owner);
 
                 // The property chosen in the combo stands beside each node.
-                ComboBox property = Field<ComboBox>(form, "cbProperty");
+                ComboBox property = Person.Field<ComboBox>(form, "cbProperty");
                 property.SelectedItem = property.Items.Cast<PropertyInfoItem>().Single(item => item.PropertyInfo.Name == "DimensionX");
                 Assert.Equal("Base unit 600 [600]", tree.Nodes[0].Text);
                 Assert.Equal(new[] { "Door [596]" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(node => node.Text));
@@ -172,16 +167,16 @@ namespace ALVIMEX.Tests
                 Assert.Equal("ObjectSelect 4", host.Scene.Requests.Last());
                 Assert.Equal(4, ((Article)form.ArticlePropertyGrid.SelectedObject).ObjectId);
 
-                Field<Button>(form, "goToHostButton").PerformClick();
+                Person.Field<Button>(form, "goToHostButton").PerformClick();
                 Assert.Equal("Wall [3600]", tree.Nodes[0].Text);
                 Assert.Equal(new[] { "Base unit 600 [600]", "Wall unit 600 [600]" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(node => node.Text));
 
                 host.Select(4);
                 Assert.Equal("Door [596]", tree.Nodes[0].Text);
-                Field<Button>(form, "goToParentButton").PerformClick();
+                Person.Field<Button>(form, "goToParentButton").PerformClick();
                 Assert.Equal("Base unit 600 [600]", tree.Nodes[0].Text);
 
-                Field<Button>(form, "Refresh").PerformClick();
+                Person.Field<Button>(form, "Refresh").PerformClick();
                 Assert.Equal("Door [596]", tree.Nodes[0].Text);
             }
         }
