@@ -328,11 +328,18 @@ namespace ALVIMEX.Tests
         }
 
         [Fact]
-        public void J28_LoadUnloadAndReloadTheEditedPluginInTheHost()
+        public void J28_LoadUnloadAndReloadTheBlankPluginInTheHostAndLoadAgainAfterACompileError()
         {
             MainEditorForm form = _editor.Form;
-            string file = TempSource("EditedPlugin.cs", "namespace EditedPlugin\n{\n    public class Plugin\n    {\n        public bool OnPluginLoad(int block) { System.Console.WriteLine(\"EditedPlugin loaded\"); return true; }\n    }\n}\n");
-            OpenTab(form, file);
+            // File > New from the shipped C# template, saved as Plugin0.cs as its first comment says.
+            Field<ToolStripMenuItem>("miNew").DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == "Cs.Plugin0.Blank").PerformClick();
+            string file = Path.Combine(Path.GetTempPath(), "DeveloperToolsTests_" + Guid.NewGuid().ToString("N"), "Plugin0.cs");
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            Assert.True(Person.Uses<Form>(() => Pick("miSaveAs"), dialog =>
+            {
+                dialog.Controls.OfType<ComboBox>().Last(box => box.GetType() == typeof(ComboBox)).Text = file;
+                ((Button)dialog.AcceptButton).PerformClick();
+            }, "DialogForm"));
             ToolStripMenuItem load = Field<ToolStripMenuItem>("miPluginLoad"), unload = Field<ToolStripMenuItem>("miPluginUnload"), reload = Field<ToolStripMenuItem>("miPluginReload");
             // A host event name in the text: a plugin, which Execute refuses.
             Assert.False(Field<ToolStripMenuItem>("miCodeExecute").Enabled);
@@ -344,18 +351,35 @@ namespace ALVIMEX.Tests
             try
             {
                 load.PerformClick();
-                int rank = HostModel.Instance.GetPluginRankFromFileName("EditedPlugin.cs");
-                Assert.Equal("1", HostModel.Instance.PluginGetInfo(rank, (int)AppliEnum.PluginInfo.IS_LOADED));
+                Assert.Contains("plugin " + file + ": loaded, class Plugin0.Plugin", said.ToString());
+                Assert.Equal("1", HostModel.Instance.PluginGetInfo(HostModel.Instance.GetPluginRankFromFileName("Plugin0.cs"), (int)AppliEnum.PluginInfo.IS_LOADED));
                 Assert.Equal(new[] { false, true, true }, new[] { load.Enabled, unload.Enabled, reload.Enabled });
                 reload.PerformClick();
-                Assert.Equal(2, Regex.Matches(said.ToString(), @"OnPluginLoad \S*EditedPlugin.cs -> True").Count);
+                Assert.Equal(2, Regex.Matches(said.ToString(), @"OnPluginLoad \S*Plugin0.cs -> True").Count);
+                unload.PerformClick();
+                Assert.Equal(-1, HostModel.Instance.GetPluginRankFromFileName("Plugin0.cs"));
+
+                // A compile error: the plugin is listed and not loaded; fixed and saved, Load loads it.
+                Select("return true;", "return true".Length);
+                Edit.TextBox.SelectedText = "return missing";
+                load.PerformClick();
+                int rank = HostModel.Instance.GetPluginRankFromFileName("Plugin0.cs");
+                Assert.Equal("0", HostModel.Instance.PluginGetInfo(rank, (int)AppliEnum.PluginInfo.IS_LOADED));
+                Assert.Contains("missing", HostModel.Instance.PluginGetTextOfExceptionOnLoad(rank));
+                Assert.True(load.Enabled);
+                Select("return missing;", "return missing".Length);
+                Edit.TextBox.SelectedText = "return true";
+                Pick("miSave");
+                load.PerformClick();
+                Assert.Equal("1", HostModel.Instance.PluginGetInfo(rank, (int)AppliEnum.PluginInfo.IS_LOADED));
+                Assert.Equal(3, Regex.Matches(said.ToString(), @"OnPluginLoad \S*Plugin0.cs -> True").Count);
                 unload.PerformClick();
             }
             finally
             {
                 Console.SetOut(console);
             }
-            Assert.Equal(-1, HostModel.Instance.GetPluginRankFromFileName("EditedPlugin.cs"));
+            Assert.Equal(-1, HostModel.Instance.GetPluginRankFromFileName("Plugin0.cs"));
             Assert.Equal(new[] { true, false, false }, new[] { load.Enabled, unload.Enabled, reload.Enabled });
             Directory.Delete(Path.GetDirectoryName(file), true);
         }

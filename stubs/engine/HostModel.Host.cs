@@ -278,10 +278,13 @@ namespace ALVIMEX.SDK
                 || string.Equals(plugin.FullPath, fullPath, StringComparison.OrdinalIgnoreCase));
         }
 
-        /// <summary>Lists a plugin (path relative to the host's folder, or absolute) and loads it; false when it is already listed.</summary>
+        /// <summary>Lists a plugin (path relative to the host's folder, or absolute) and loads it; a listed plugin that is not loaded is loaded again; false when it is loaded.</summary>
         public bool AddPlugin(string keyNameOrPath)
         {
-            if (string.IsNullOrEmpty(keyNameOrPath) || GetPluginRankFromFileName(keyNameOrPath) >= 0)
+            int rank = GetPluginRankFromFileName(keyNameOrPath);
+            if (rank >= 0)
+                return !_plugins[rank].Loaded && PluginSetInfo(rank, "1", (int)AppliEnum.PluginInfo.IS_ENABLED);
+            if (string.IsNullOrEmpty(keyNameOrPath))
                 return false;
             HostPlugin plugin = new HostPlugin { Key = keyNameOrPath, FullPath = PluginManager.PluginPathFromSpaceIniKey(keyNameOrPath), Enabled = true };
             _plugins.Add(plugin);

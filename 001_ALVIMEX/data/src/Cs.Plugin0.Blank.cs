@@ -6,8 +6,6 @@ namespace Plugin0
 {
     public class Plugin
     {
-        private Appli _appli = new Appli();
-
         public bool OnPluginLoad(int iCallParamsBlock)
         {
             return true;
