@@ -410,6 +410,11 @@ namespace QWhale.Editor
                 e.Handled = true;
                 e.SuppressKeyPress = true;
             }
+            else if (e.Control && (e.KeyCode == Keys.Z || e.KeyCode == Keys.Y))
+            {
+                // Undo and redo are the source's (Edit menu): the box's own undo would leave its text apart from the source's.
+                e.SuppressKeyPress = true;
+            }
         }
 
         private void BoxKeyPress(object sender, KeyPressEventArgs e)
