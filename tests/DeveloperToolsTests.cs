@@ -160,11 +160,7 @@ namespace ALVIMEX.Tests
             Assert.Equal("class A\n{\n    int x = 42;\n}\n", File.ReadAllText(file));
             Assert.DoesNotContain("Modified", Status);
             string copy = Path.ChangeExtension(file, ".copy.cs");
-            Assert.True(Person.Uses<Form>(() => Pick("miSaveAs"), dialog =>
-            {
-                dialog.Controls.OfType<ComboBox>().Last(box => box.GetType() == typeof(ComboBox)).Text = Path.GetFileName(copy);
-                ((Button)dialog.AcceptButton).PerformClick();
-            }, "DialogForm"));
+            SaveAs(Path.GetFileName(copy));
             Assert.Equal(Path.GetFileName(copy), form.tcEditors.SelectedTab.Text);
             Assert.Equal(File.ReadAllText(file), File.ReadAllText(copy));
 
@@ -294,11 +290,26 @@ namespace ALVIMEX.Tests
             }
         }
 
-        private string TempSource(string name, string text)
+        /// <summary>A person picks File > Save As and types the file's name (or full path) in the dialog.</summary>
+        private void SaveAs(string fileName)
+        {
+            Assert.True(Person.Uses<Form>(() => Pick("miSaveAs"), dialog =>
+            {
+                dialog.Controls.OfType<ComboBox>().Last(box => box.GetType() == typeof(ComboBox)).Text = fileName;
+                ((Button)dialog.AcceptButton).PerformClick();
+            }, "DialogForm"));
+        }
+
+        private static string TempFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "DeveloperToolsTests_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
-            string file = Path.Combine(folder, name);
+            return folder;
+        }
+
+        private string TempSource(string name, string text)
+        {
+            string file = Path.Combine(TempFolder(), name);
             File.WriteAllText(file, text);
             return file;
         }
@@ -333,13 +344,8 @@ namespace ALVIMEX.Tests
             MainEditorForm form = _editor.Form;
             // File > New from the shipped C# template, saved as Plugin0.cs as its first comment says.
             Field<ToolStripMenuItem>("miNew").DropDownItems.Cast<ToolStripItem>().Single(item => item.Text == "Cs.Plugin0.Blank").PerformClick();
-            string file = Path.Combine(Path.GetTempPath(), "DeveloperToolsTests_" + Guid.NewGuid().ToString("N"), "Plugin0.cs");
-            Directory.CreateDirectory(Path.GetDirectoryName(file));
-            Assert.True(Person.Uses<Form>(() => Pick("miSaveAs"), dialog =>
-            {
-                dialog.Controls.OfType<ComboBox>().Last(box => box.GetType() == typeof(ComboBox)).Text = file;
-                ((Button)dialog.AcceptButton).PerformClick();
-            }, "DialogForm"));
+            string file = Path.Combine(TempFolder(), "Plugin0.cs");
+            SaveAs(file);
             ToolStripMenuItem load = Field<ToolStripMenuItem>("miPluginLoad"), unload = Field<ToolStripMenuItem>("miPluginUnload"), reload = Field<ToolStripMenuItem>("miPluginReload");
             // A host event name in the text: a plugin, which Execute refuses.
             Assert.False(Field<ToolStripMenuItem>("miCodeExecute").Enabled);
