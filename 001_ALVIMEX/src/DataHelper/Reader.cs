@@ -134,6 +134,11 @@ namespace ALVIMEX.DataHelper {
 		public void CreateFromPath(string filedir, string filename) {
 			this.Clear();
 
+			if (this.HasConnection()) {
+				oOleDbConnection.Close();
+				oOleDbConnection = null;
+			}
+
 			if (oFileHelper == null) {
 				oFileHelper = new ALVIMEX.IO.File(filedir, filename);
 			}
@@ -155,6 +160,8 @@ namespace ALVIMEX.DataHelper {
 			}
 
 			oDataTable = new DataTable();
+			oDataSet = new DataSet("Temp Dataset");
+			oDataSet.Tables.Add(oDataTable);
 			StreamReader reader = new StreamReader(File.FilePath);
 
 			int count = 0;
@@ -166,6 +173,7 @@ namespace ALVIMEX.DataHelper {
 			string[] info = null;
 			DataColumn column = null;
 
+			try {
 			while (!reader.EndOfStream) {
 				//Separate the model info.
 				string line = reader.ReadLine().Trim();
@@ -206,8 +214,10 @@ namespace ALVIMEX.DataHelper {
 				}
 			}
 
-			reader.Close();
-			reader.Dispose();
+			} finally {
+				reader.Close();
+				reader.Dispose();
+			}
 
 			return !IsEmpty();
 		}
@@ -276,6 +286,9 @@ namespace ALVIMEX.DataHelper {
 
 				oOleDbConnection.Close();
 			} catch (Exception) {
+				if (HasConnection()) {
+					oOleDbConnection.Close();
+				}
 				return false;
 			}
 			return !IsEmpty();
