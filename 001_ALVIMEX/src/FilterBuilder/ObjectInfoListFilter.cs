@@ -52,16 +52,14 @@ namespace ALVIMEX.FilterBuilder
         {
             var finalClause = string.Empty;
             var stringClause = string.Empty;
-            // The list must not be empty: Last throws an InvalidOperationException on an empty
-            // sequence.
-            var lastX = this.Last();
+            var index = 0;
 
             foreach (var x in this)
             {
                 stringClause = Format.KeyValueClause((int)x.Item1, x.Item2, ComparisonOperator);
                 finalClause += Format.Braced(stringClause);
 
-                if (!x.Equals(lastX))
+                if (++index < Count)
                 {
                     finalClause += Format.Spaced(LogicalOperator);
                 }
