@@ -22,27 +22,27 @@ namespace ALVIMEX.IO
 
         public static bool EmfTopBmp(string emfPath, string rasterPath, int rasterWidth, int rasterHeight = 0, bool deleteExisting = true)
         {
-            if (!File.Exists(emfPath))
+            if (!System.IO.File.Exists(emfPath))
                 return false;
 
             //2012-11-27 : SDT-001357 : ajout fonction emfTopBmp sans extension en path d'entree
             string rasterFile = rasterPath;
             if (string.IsNullOrEmpty(rasterPath))
             {
-                rasterFile = Path.ChangeExtension(emfPath, ".bmp");
+                rasterFile = System.IO.Path.ChangeExtension(emfPath, ".bmp");
             }
 
-            if (File.Exists(rasterFile))
+            if (System.IO.File.Exists(rasterFile))
             {
                 if (!deleteExisting)
                     return false;
 
-                File.Delete(rasterFile);
+                System.IO.File.Delete(rasterFile);
             }
 
-            FileStream fs = new FileStream(emfPath, FileMode.Open, FileAccess.Read);
-            Metafile mf = new Metafile(fs);
-            fs.Close();
+            Metafile mf;
+            using (FileStream fs = new FileStream(emfPath, FileMode.Open, FileAccess.Read))
+                mf = new Metafile(fs);
 
             if (mf == null)
                 return false;
@@ -65,9 +65,11 @@ namespace ALVIMEX.IO
             else
                 image = mf.GetThumbnailImage(rasterWidth, rasterHeight, myCallback, IntPtr.Zero);
 
-            image.Save(rasterFile);
+            image.Save(rasterFile, ImageFormat.Bmp);
+            image.Dispose();
+            mf.Dispose();
 
-            return File.Exists(rasterFile);
+            return System.IO.File.Exists(rasterFile);
         }
     }
 }
