@@ -17,6 +17,9 @@ namespace ALVIMEX.IO {
 		/// </summary>
 		public static bool CheckAllSubDirExistence(string filePath) {
 			string directory = System.IO.Path.GetDirectoryName(filePath);
+			if (directory == string.Empty) {
+				directory = System.IO.Directory.GetCurrentDirectory();
+			}
 
 			if (!System.IO.Directory.Exists(directory)) {
 				// Try to create the directory.
@@ -34,7 +37,7 @@ namespace ALVIMEX.IO {
 				return string.Empty;
 			}
 
-			Uri uri = new System.Uri(path.Replace(@"\\", @"\"));
+			Uri uri = new System.Uri(path.StartsWith(@"\\") ? @"\\" + path.Substring(2).Replace(@"\\", @"\") : path.Replace(@"\\", @"\"));
 			return uri.LocalPath;
 		}
 
