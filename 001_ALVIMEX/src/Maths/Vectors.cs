@@ -185,7 +185,7 @@ namespace ALVIMEX.Maths
 		}
 
 		public override int GetHashCode(){
-			return System.Convert.ToInt32( x  + 1000 * y ) + System.Convert.ToInt32( 1000000 * z );
+			return unchecked( (int)( x  + 1000 * y ) + (int)( 1000000 * z ) );
 		}
 
 		public static bool operator == (Vec3d a, Vec3d b)
