@@ -6,6 +6,7 @@ using ALVIMEX.StringTools;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Text.RegularExpressions;
 
 namespace ALVIMEX.Model
 {
@@ -85,7 +86,9 @@ namespace ALVIMEX.Model
             }
             set
             {
-                if (this.ObjectId != value.ObjectId)
+                if (value == null)
+                    SetStringInfo(SceneEnum.ObjectInfo.HOSTID, "-1");
+                else if (this.ObjectId != value.ObjectId)
                 {
                     SetStringInfo(SceneEnum.ObjectInfo.HOSTID, value.ObjectId.ToString());
                 }
@@ -641,7 +644,7 @@ namespace ALVIMEX.Model
             foreach (SceneEnum.ObjectInfo objectInfo in (SceneEnum.ObjectInfo[])Enum.GetValues(typeof(SceneEnum.ObjectInfo)))
             {
                 string key = objectInfo.ToString();
-                formatString = formatString.ToUpper().Replace("%" + key, article.Ref);
+                formatString = Regex.Replace(formatString, Regex.Escape("%" + key), m => article.GetStringInfo(objectInfo), RegexOptions.IgnoreCase);
             }
 
             return formatString;
@@ -757,8 +760,10 @@ namespace ALVIMEX.Model
         public Articles GetSubObjectList(bool bIsValid = true, bool bIsPlaced = true)
         {
             var validFilter = new FilterClauseDict();
-            validFilter.Add(SceneEnum.ObjectInfo.ISPLACED, true);
-            validFilter.Add(SceneEnum.ObjectInfo.ISVALID, true);
+            if (bIsPlaced)
+                validFilter.Add(SceneEnum.ObjectInfo.ISPLACED, true);
+            if (bIsValid)
+                validFilter.Add(SceneEnum.ObjectInfo.ISVALID, true);
 
             var parentFilter = new FilterClauseDict();
             parentFilter.Add(SceneEnum.ObjectInfo.PARENTID, -1);
@@ -1040,7 +1045,10 @@ namespace ALVIMEX.Model
             if (this.SameGeometry(another))
                 return true;
 
-            return this.Position == another.Position;
+            Vec3d p1 = this.Position, d1 = this.Dimension, p2 = another.Position, d2 = another.Dimension;
+            return p1 == p2 || p1.x < p2.x + d2.x && p2.x < p1.x + d1.x
+                && p1.y < p2.y + d2.y && p2.y < p1.y + d1.y
+                && p1.z < p2.z + d2.z && p2.z < p1.z + d1.z;
         }
 
         /// <summary>
@@ -1293,12 +1301,15 @@ namespace ALVIMEX.Model
             if (string.IsNullOrEmpty(strFinishes))
                 return false;
 
+            if (strFinishes.IndexOf(';') == -1)
+                return false;
+
             string finishesTypesStr = strFinishes.Substring(0, strFinishes.IndexOf(';'));
             if (string.IsNullOrEmpty(finishesTypesStr))
                 return false;
 
             int nIndexOf = strFinishes.IndexOf(';') + 2;
-            if (nIndexOf == -1)
+            if (nIndexOf == -1 || nIndexOf > strFinishes.Length)
                 return false;
 
             string finishesStr = strFinishes.Substring(nIndexOf, strFinishes.Length - nIndexOf);
