@@ -63,6 +63,7 @@ namespace ALVIMEX.Model
 		}
 
 		public Articles( AppliComponent appli , FilterClauseDict catalogfilter ,  string catalogcode ){
+			CurrentAppli = appli;
 			catalogfilter.Add( SceneEnum.ObjectInfo.C_NamingTagClassProc  , catalogcode );
 			catalogfilter.Add( SceneEnum.ObjectInfo.C_ElemIsKDInSitumodif , "1" );
 			catalogfilter.Add( SceneEnum.ObjectInfo.C_ElemIsKDInSitu      , "1" );
@@ -72,6 +73,7 @@ namespace ALVIMEX.Model
 		}
 		
 		public Articles( AppliComponent appli , string catalogFileName , string blockRef ){
+			CurrentAppli = appli;
 			FilterClauseDict industrial = new FilterClauseDict();
 			industrial.Add( SceneEnum.ObjectInfo.C_CatalogFileName , catalogFileName );
 			industrial.Add( SceneEnum.ObjectInfo.C_BlockRef        , blockRef         );
