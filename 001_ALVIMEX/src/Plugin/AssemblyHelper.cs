@@ -182,9 +182,8 @@ namespace ALVIMEX.Plugin
             }
             catch (ReflectionTypeLoadException e)
             {
-                MessageBox.Show(e.Message);
+                return e.Types.Where(t => t != null).SelectMany(t => t.GetMethods()).Select(m => m.Name).ToArray();
             }
-            return null;
         }
 
         public static Module[] GetLoadableModules(this Assembly assembly)
