@@ -150,7 +150,7 @@ namespace ALVIMEX.Plugin
             }
             else if (languageString == "BGR")
             {
-                return "ro";
+                return "bg";
             }
             else
             {
