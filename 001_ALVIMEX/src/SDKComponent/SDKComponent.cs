@@ -701,19 +701,23 @@ namespace ALVIMEX.SDKComponent  // this namespace is used into Xml plugin
             }
             string storedSelection = SelectionGetList();
             DeselectAll();
-            return DeleteFromIdList(article_list.ToIds());
+            bool res = DeleteFromIdList(article_list.ToIds());
+            SelectionSetList(storedSelection);
+            return res;
         }
 
         public bool DeleteFromIdList(string ids)
         {
             string storedSelection = SelectionGetList();
             DeselectAll();
+            bool res = false;
             if (SelectionSetList(ids))
             {
                 EditDelete();
+                res = true;
             }
             SelectionSetList(storedSelection);
-            return true;
+            return res;
         }
 
         public bool GetBndBox2d(ViewMode viewMode, ref double xmin, ref double ymin, ref double xmax, ref double ymax)
@@ -723,10 +727,12 @@ namespace ALVIMEX.SDKComponent  // this namespace is used into Xml plugin
                 return false;
             }
             ViewMode tmpViewMode = ViewGetMode();
+            ViewSetMode(viewMode);
             string viewBound = ViewGet2DBounds();
             string[] bounds = viewBound.Split(',');
             if (bounds.Length != 4)
             {
+                ViewSetMode(tmpViewMode);
                 return false;
             }
             xmin = StringTools.Convert.ToDouble(bounds[0]);
