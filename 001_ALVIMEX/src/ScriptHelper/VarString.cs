@@ -18,7 +18,7 @@ namespace ALVIMEX.ScriptHelper
 
             for (int i = 0; i < variableNames.Length; i++)
             {
-                bool containsKeyName = variableNames[i].ToLower().Contains(keyName.ToLower());
+                bool containsKeyName = variableNames[i] != null && variableNames[i].ToLower().Contains(keyName.ToLower());
                 if (containsKeyName)
                 {
                     bool variableNamesContainsSeparator = variableNames[i].Contains(@"\");
