@@ -393,9 +393,9 @@ namespace ALVIMEX.StringTools
                 return string.Empty;
             }
 
-            string sStringAfter = SubStringAfter(inputString, key, bIncludeKey);
+            string sStringAfter = SubStringAfter(inputString, key);
 
-            return inputString.Replace(key + sStringAfter, string.Empty);
+            return inputString.Replace(key + sStringAfter, bIncludeKey ? key : string.Empty);
         }
         /// <summary>
         /// Extract the string between two given substring (Case insensitive)
@@ -428,7 +428,7 @@ namespace ALVIMEX.StringTools
                 sourcePos = 0;
             }
 
-            int offsetPos = inputString.Length - 1;
+            int offsetPos = inputString.Length;
             if (!string.IsNullOrEmpty(to))
             {
                 offsetPos = inputStringLow.IndexOf(to.ToLower(), sourcePos);
@@ -436,7 +436,7 @@ namespace ALVIMEX.StringTools
 
             if (sourcePos != -1 && offsetPos != -1)
             {
-                offsetPos += to.Length;
+                offsetPos += (to ?? string.Empty).Length;
                 result = inputString.Substring(sourcePos, (offsetPos - sourcePos));
             }
 
@@ -454,7 +454,7 @@ namespace ALVIMEX.StringTools
         {
             // Runs in the three steps shown by the regions, all case-insensitive. The keyword must
             // occur or the result is empty; start is searched from just after the keyword, and end
-            // from one character past the slice start. The slice between them excludes both
+            // from the slice start. The slice between them excludes both
             // markers. Example: ("x = Max(1, 2)", "max", "(", ")") puts the keyword end at 7 and
             // finds "(" at 7, so the slice begins at 8; ")" is at 12, giving "1, 2". The first end
             // wins, so "Max(f(1), 2)" gives "f(1".
@@ -483,7 +483,12 @@ namespace ALVIMEX.StringTools
             int sourcePos = 0;
             if (!string.IsNullOrEmpty(start))
             {
-                sourcePos = inputStringLow.IndexOf(start.ToLower(), keyWordEndPos) + start.Length;
+                sourcePos = inputStringLow.IndexOf(start.ToLower(), keyWordEndPos);
+                if (sourcePos == -1)
+                {
+                    return result;
+                }
+                sourcePos += start.Length;
             }
             #endregion
 
@@ -491,7 +496,7 @@ namespace ALVIMEX.StringTools
             int offsetPos = inputString.Length;
             if (!string.IsNullOrEmpty(end))
             {
-                offsetPos = inputStringLow.IndexOf(end.ToLower(), sourcePos + 1);
+                offsetPos = inputStringLow.IndexOf(end.ToLower(), sourcePos);
             }
             #endregion
             if (sourcePos != -1 && offsetPos != -1)
