@@ -172,7 +172,7 @@ namespace SyntaxEditor
             set
             {
                 access = value;
-                RaisePropertyChanged("Access");
+                RaisePropertyChanged(nameof(Text));
             }
         }
 
