@@ -944,6 +944,7 @@ namespace SyntaxEditor
         private void FillClasses(ISyntaxParser parser)
         {
             cbClasses.DataSource = null;
+            cbClasses.Sorted = true;
             if (parser != null)
             {
                 IList<ISyntaxNode> nodes = new List<ISyntaxNode>();
@@ -1290,6 +1291,7 @@ namespace SyntaxEditor
             if (edit != null)
             {
                 ((Control)edit).Dispose();
+                _editors.Remove(tcEditors.SelectedTab);
             }
             tcEditors.TabPages.Remove(tcEditors.SelectedTab);
             UpdateControls(false);
@@ -1571,9 +1573,10 @@ namespace SyntaxEditor
             BindingList<ClassNameClassInstanceItem> classes = new BindingList<ClassNameClassInstanceItem>();
             ALVIMEX.SDK.Appli appli = new ALVIMEX.SDK.Appli();
             classes.Add(new ClassNameClassInstanceItem("Appli", appli, _plugin.CurrentAppli));
-            classes.Add(new ClassNameClassInstanceItem("Appli.Scene", appli.Scene, _plugin.CurrentAppli.Scene));
             classes.Add(new ClassNameClassInstanceItem("Appli.Catalog", appli.Catalog, _plugin.CurrentAppli.Catalog));
             classes.Add(new ClassNameClassInstanceItem("Appli.Dico", appli.Dico, _plugin.CurrentAppli.Dico));
+            classes.Add(new ClassNameClassInstanceItem("Appli.Scene", appli.Scene, _plugin.CurrentAppli.Scene));
+            cbClasses.Sorted = false;
             cbClasses.DisplayMember = "Name";
             cbClasses.ValueMember = "Instance";
             cbClasses.DataSource = classes;
@@ -1947,12 +1950,9 @@ namespace SyntaxEditor
                     {
                         if (filter.Contains(oldExt))
                         {
-                            saveFileDialog.FilterIndex = filterIndex;
+                            saveFileDialog.FilterIndex = filterIndex / 2 + 1;
                         }
-                        else
-                        {
-                            filterIndex++;
-                        }
+                        filterIndex++;
                     }
                 }
                 if (saveFileDialog.ShowDialog() == DialogResult.OK)
@@ -2659,8 +2659,10 @@ namespace SyntaxEditor
                 ScriptOcx.AddCode(edit.Source.Text);
                 SetNeedSourceLoad(false);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                string[] error = new string[] { ScriptOcx.Error.Line.ToString(), ScriptOcx.Error.Column.ToString(), ex.Message };
+                OutputError(error, ScriptOcx.Error.Line);
             }
         }
 
@@ -2779,7 +2781,7 @@ namespace SyntaxEditor
                     // TargetInvocationException, so the logged message is the wrapper's, not the
                     // inner one.
                     object result = methodItem.MethodInfo.Invoke(classItem.RunInstance, parameters);
-                    OutputHistoryListView(className, methodWithParams.Text, result.ToString(), false);
+                    OutputHistoryListView(className, methodWithParams.Text, Convert.ToString(result), false);
                 }
                 catch (Exception ex)
                 {
@@ -3254,6 +3256,10 @@ namespace SyntaxEditor
         /// </summary>
         private void ManageDataGridViewTabPressed(int increment)
         {
+            if (dataGridView1.CurrentRow == null)
+            {
+                return;
+            }
             int rowIndex = dataGridView1.CurrentRow.Index;
             if (increment == 1)
             {
@@ -3429,8 +3435,11 @@ namespace SyntaxEditor
             {
                 IsCellEditing = true;
                 e.CellStyle.BackColor = Color.Aquamarine;
+                (e.Control as DataGridViewTextBoxEditingControl).KeyPress -= new KeyPressEventHandler(dataGridView1Editing_KeyPress);
                 (e.Control as DataGridViewTextBoxEditingControl).KeyPress += new KeyPressEventHandler(dataGridView1Editing_KeyPress);
+                (e.Control as DataGridViewTextBoxEditingControl).KeyDown -= new KeyEventHandler(dataGridView1Editing_KeyDown);
                 (e.Control as DataGridViewTextBoxEditingControl).KeyDown += new KeyEventHandler(dataGridView1Editing_KeyDown);
+                (e.Control as DataGridViewTextBoxEditingControl).KeyUp -= new KeyEventHandler(dataGridView1Editing_KeyUp);
                 (e.Control as DataGridViewTextBoxEditingControl).KeyUp += new KeyEventHandler(dataGridView1Editing_KeyUp);
             }
         }
@@ -3751,6 +3760,7 @@ namespace SyntaxEditor
             miClose.ShortcutKeys = Keys.F4 | Keys.Control;
             miClose.Size = new Size(168, 38);
             miClose.Text = "Close ";
+            miClose.Click += new EventHandler(cmiRemovePage_Click);
             // 
             // miExit
             // 
@@ -4106,6 +4116,7 @@ namespace SyntaxEditor
             cmiExecute.Size = new Size(217, 22);
             cmiExecute.Text = "Execute";
             cmiExecute.TextImageRelation = TextImageRelation.TextAboveImage;
+            cmiExecute.Click += new EventHandler(miExecute_Click);
             // 
             // cmiOptions
             // 
