@@ -48,7 +48,10 @@ namespace ALVIMEX
             // position. Example: location -2000,100 with size 800x600 on a single 1920x1080 screen
             // misses every working area and falls back too.
             if (!location.IsEmpty && IsVisibleOnAnyScreen(rect))
+            {
+                form.StartPosition = FormStartPosition.Manual;
                 form.Location = location;
+            }
             else
                 form.StartPosition = FormStartPosition.WindowsDefaultLocation;
 
