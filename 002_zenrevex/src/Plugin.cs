@@ -65,13 +65,19 @@ namespace zenrevex
             this.oCatalog = Interaction.CreateObject("TELVETIX.Catalog", "");
             dynamic _Appli = this.oAppli;
             this.iSessionId = Convert.ToInt32(_Appli.StartSessionFromCallParams(lCallParamsBlock));
-            WriteInfoToLog("\r\n-----\r\nWord", Convert.ToString(DateTime.Now), "Lancement Word");
-            TTvigdev_Module1.GhInstanceWord = 0;
-            this.IsProcessWordOpen();
-            this.InsertPictureOrNot();
-            TTvigdev_Module1.fForm1.Visible = false;
-            this.WriteInfoToLog("Formulaire", "False", "Fermeture du formulaire");
-            TTvigdev_Module1.GbOk = Convert.ToBoolean(_Appli.EndSession(this.iSessionId));
+            try
+            {
+                WriteInfoToLog("\r\n-----\r\nWord", Convert.ToString(DateTime.Now), "Lancement Word");
+                TTvigdev_Module1.GhInstanceWord = 0;
+                this.IsProcessWordOpen();
+                this.InsertPictureOrNot();
+            }
+            finally
+            {
+                TTvigdev_Module1.fForm1.Visible = false;
+                this.WriteInfoToLog("Formulaire", "False", "Fermeture du formulaire");
+                TTvigdev_Module1.GbOk = Convert.ToBoolean(_Appli.EndSession(this.iSessionId));
+            }
             this.WriteInfoToLog("SessionId", Convert.ToString(TTvigdev_Module1.GbOk), "Fermeture de la session\r\n");
             _Appli = null;
             oAppli = null;
@@ -506,10 +512,9 @@ namespace zenrevex
         }
         public string CheckReference(string sCheckRef)
         {
-            int len = sCheckRef.Length;
             string lsTemp;
             int i;
-            for (i = 0; (i <= (len - 1)); i++)
+            for (i = 0; (i <= (sCheckRef.Length - 1)); i++)
             {
                 lsTemp = sCheckRef.Substring(i, 1);
                 if ((lsTemp == @"\"))
