@@ -214,7 +214,7 @@ namespace ALVIMEX.DicoHelper
                     string value = data[iRow][iCol].ToString();
                     if (value.StartsWith("'"))
                     {
-                        value = value.TrimStart('\'');
+                        value = value.Substring(1);
                     }
                     list.Add(value);
                 }
@@ -266,8 +266,10 @@ namespace ALVIMEX.DicoHelper
                 if (0 == iRow % 100)
                     System.Threading.Thread.Sleep(100);
 
-                int index = dicoTable.Header.IndexOf(languageTab);
-                if (index != dicoKeyLanguageColumnIndex)
+                foreach (string code in ConvertDicoLanguageCodes(languageTab))
+                {
+                int index = dicoTable.Header.IndexOf(code);
+                if (index != DicoTable.UnknwonColumnIndex && index != dicoKeyLanguageColumnIndex)
                 {
                     string languageCode = dicoTable.Header[index].ToString();
                     string text = string.Empty;
@@ -277,6 +279,7 @@ namespace ALVIMEX.DicoHelper
                     }
                     if (!dico.SetStringFromKey(key, languageCode, text))
                         Console.WriteLine("SetStringFromKey Col({0}) : {1}", index, key);
+                }
                 }
             }
 
@@ -313,8 +316,10 @@ namespace ALVIMEX.DicoHelper
                 if (0 == iRow % 100)
                     System.Threading.Thread.Sleep(100);
 
-                int index = header.IndexOf(languageTab);
-                if (index != dicoKeyLanguageColumnIndex)
+                foreach (string code in ConvertDicoLanguageCodes(languageTab))
+                {
+                int index = header.IndexOf(code);
+                if (index != DicoTable.UnknwonColumnIndex && index != dicoKeyLanguageColumnIndex)
                 {
                     string languageCode = header[index].ToString();
                     string text = string.Empty;
@@ -323,11 +328,12 @@ namespace ALVIMEX.DicoHelper
                         text = list[index].ToString();
                         if (text.StartsWith("'"))
                         {
-                            text = text.TrimStart('\'');
+                            text = text.Substring(1);
                         }
                     }
                     if (!dico.SetStringFromKey(key, languageCode, text))
                         Console.WriteLine("SetStringFromKey Col({0}) : {1}", index, key);
+                }
                 }
             }
 
