@@ -102,7 +102,7 @@ namespace ALVIMEX.FilterBuilder
 
         public FilterClauseDict() : base() { }
 
-        public FilterClauseDict(FilterClauseDict another) : base(another) { }
+        public FilterClauseDict(FilterClauseDict another) : base(another) { ComparisonOperator = another.ComparisonOperator; LogicalOperator = another.LogicalOperator; _filterClause = another._filterClause; }
 
         public bool IsEmpty()
         {
@@ -244,12 +244,12 @@ namespace ALVIMEX.FilterBuilder
         {
             string allClauses = string.Empty;
             string clause = string.Empty;
-            var lastItem = this.Last();
+            int remaining = this.Count;
             foreach (var item in this)
             {
                 clause = Format.KeyValueClause((int)item.Item1, item.Item2, ComparisonOperator);
                 allClauses += Format.Braced(clause);
-                if (false == item.Equals(lastItem))
+                if (--remaining > 0)
                 {
                     allClauses += Format.Spaced(LogicalOperator);
                 }
