@@ -28,7 +28,7 @@ namespace ALVIMEX.Maths
         {
             Vec2f u1 = new Vec2f(0, 0);
             Vec2f u2 = new Vec2f(0, 0);
-            Vec2f u3 = new Vec2f(0, 0);
+            Vec2f u3 = new Vec2f(1, 0);
 
             bool b = true;
             b &= u1 == u2;
