@@ -115,7 +115,7 @@ namespace ALVIMEX.Maths
 
         public override int GetHashCode()
         {
-            return base.GetHashCode() + System.Convert.ToInt32(1000000.0 * z);
+            return unchecked(((x + 0.0).GetHashCode() * 31 + (y + 0.0).GetHashCode()) * 31 + (z + 0.0).GetHashCode());
         }
 
         public static bool operator ==(Vec3f a, Vec3f b)
