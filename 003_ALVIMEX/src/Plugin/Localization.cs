@@ -10,9 +10,9 @@ namespace ALVIMEX.Plugin
             if (languageString == "NLD") return "nl";
             if (languageString == "ITA") return "it";
             if (languageString == "ESP") return "es";
-            if (languageString == "SVE") return "se";
+            if (languageString == "SVE") return "sv";
             if (languageString == "NOR") return "no";
-            if (languageString == "CZE") return "cz";
+            if (languageString == "CZE") return "cs";
             if (languageString == "POL") return "pl";
             if (languageString == "DEN") return "da";
             if (languageString == "FIN") return "fi";
@@ -36,7 +36,7 @@ namespace ALVIMEX.Plugin
             if (languageString == "ARA") return "ar";
             if (languageString == "FAR") return "fa";
             if (languageString == "JPN") return "ja";
-            if (languageString == "BGR") return "ro";
+            if (languageString == "BGR") return "bg";
             return "en";
         }
     }
