@@ -167,14 +167,14 @@ namespace ALVIMEX.SQLHelper
             string filter = string.Empty;
             string keyValue = string.Empty;
 
-            var last_filter_clause = this.Last();
+            int index = 0;
             foreach (var item in this)
             {
                 keyValue = Format.KeyValueClause((int)item.Item1, item.Item2, ComparisonOperator);
 
                 filter += keyValue.Braced();
 
-                if (!item.Equals(last_filter_clause)) filter += LogicalOperator.Spaced();
+                if (++index < this.Count) filter += LogicalOperator.Spaced();
             }
             return filter.Braced();
         }
