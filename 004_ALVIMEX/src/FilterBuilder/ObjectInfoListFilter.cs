@@ -40,12 +40,12 @@ namespace ALVIMEX.FilterBuilder
         {
             string clause = String.Empty;
             string tmp = String.Empty;
-            Tuple<SceneEnum.ObjectInfo, object> last = this.Last();
+            int i = 0;
             foreach (Tuple<SceneEnum.ObjectInfo, object> t in this)
             {
                 tmp = Format.KeyValueClause((int)t.Item1, t.Item2, ComparisonOperator);
                 clause += Format.Braced(tmp);
-                if (!t.Equals(last))
+                if (++i < Count)
                     clause += Format.Spaced(LogicalOperator);
             }
             return Format.Braced(clause);
