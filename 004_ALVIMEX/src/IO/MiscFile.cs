@@ -118,7 +118,7 @@ namespace ALVIMEX.IO
                 for (int i = 0; i < LangItems.Length; i++)
                 {
                     string fileExt = LangItems[i].FileExt;
-                    if (fileExt == string.Empty)
+                    if (string.IsNullOrEmpty(fileExt))
                         continue;
 
                     string[] ts = fileExt.Split(';');
