@@ -20,6 +20,10 @@ namespace ALVIMEX.IO
         public static bool CheckAllSubDirExistence(string filePath)
         {
             var dirPath = System.IO.Path.GetDirectoryName(filePath);
+            if (string.IsNullOrEmpty(dirPath))
+            {
+                return true;
+            }
             if (!Directory.Exists(dirPath))
             {
                 Directory.CreateDirectory(dirPath);
