@@ -106,7 +106,7 @@ namespace ALVIMEX.Plugin
                 return "ja";
 
             if (languageString == "BGR")
-                return "ro";
+                return "bg";
 
             return "en";
         }
