@@ -44,6 +44,7 @@ namespace ALVIMEX.Plugin {
             }
 
             AppDomain currentDomain = AppDomain.CurrentDomain;
+            currentDomain.UnhandledException -= new UnhandledExceptionEventHandler(MyHandler);
             currentDomain.UnhandledException += new UnhandledExceptionEventHandler(MyHandler);
         }
 
