@@ -215,7 +215,7 @@ namespace ALVIMEX.Plugin.Properties
                 return false;
             }
 
-            if (SessionPropertiesForm == null)
+            if (SessionPropertiesForm == null || SessionPropertiesForm.IsDisposed)
             {
                 SessionPropertiesForm = new SessionProperties();
             }
