@@ -262,10 +262,14 @@ namespace ALVIMEX.SDKComponent
             if (win32window != null || Type.GetType("Mono.Runtime") != null)
                 return win32window;
 
-            NativeWindow window = new NativeWindow();
-            window.AssignHandle(res);
+            return new OwnerWindow(res);
+        }
 
-            return window;
+        private sealed class OwnerWindow : IWin32Window
+        {
+            private readonly IntPtr _handle;
+            public OwnerWindow(IntPtr handle) { _handle = handle; }
+            public IntPtr Handle { get { return _handle; } }
         }
         #endregion
 
@@ -417,23 +421,23 @@ namespace ALVIMEX.SDKComponent
                 double coefficientMilimeter = 1.0;
                 switch (unit)
                 {
-                    case 0: // Centimeter
+                    case 0: // Millimeter
                         coefficientMilimeter = 1;
                         break;
-                    case 1: // Decimentimeter
+                    case 1: // Centimeter, one decimal
                         coefficientMilimeter = 10;
                         break;
-                    case 2: // Millimeter
-                        coefficientMilimeter = 1;
+                    case 2: // Inch, decimal
+                        coefficientMilimeter = 25.4;
                         break;
-                    case 3: // Inch
-                        coefficientMilimeter = 1;
+                    case 3: // Inch, 1/32
+                        coefficientMilimeter = 25.4;
                         break;
-                    case 4: // Feet
-                        coefficientMilimeter = 1;
+                    case 4: // Inch, 1/16
+                        coefficientMilimeter = 25.4;
                         break;
-                    case 5: // Yard
-                        coefficientMilimeter = 1;
+                    case 5: // Inch, 1/8
+                        coefficientMilimeter = 25.4;
                         break;
                     case 6: // Meter
                         coefficientMilimeter = 1;
