@@ -43,7 +43,7 @@ namespace ALVIMEX.SDKComponent
             if (IsBitmap(viewMode))
                 return true;
             if (IsVectorial(viewMode))
-                return false;
+                return true;
             return false;
         }
 
@@ -246,7 +246,9 @@ namespace ALVIMEX.SDKComponent
                 return false;
             string save = SelectionGetList();
             DeselectAll();
-            return DeleteFromIdList(article_list.ToIds());
+            bool res = DeleteFromIdList(article_list.ToIds());
+            SelectionSetList(save);
+            return res;
         }
 
         public bool DeleteFromIdList(string ids)
@@ -268,11 +270,13 @@ namespace ALVIMEX.SDKComponent
                 return false;
             }
             ALVIMEX.SDK.SceneEnum.ViewMode origin = this.ViewGetMode();
+            this.ViewSetMode(viewMode);
             string res = this.ViewGet2DBounds();
 
             string[] values = res.Split(new char[] { ',' });
             if (values.Length != 4)
             {
+                this.ViewSetMode(origin);
                 return false;
             }
             xmin = ALVIMEX.StringTools.Convert.ToDouble(values[0]);
