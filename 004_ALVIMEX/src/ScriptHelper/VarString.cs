@@ -43,6 +43,8 @@ namespace ALVIMEX.ScriptHelper
                 string[] keyValue = key.Split(new string[] { VarStringVariableValueSeparator }, StringSplitOptions.None);
                 if (keyValue.Length != 2)
                 {
+                    variableNames[index] = string.Empty;
+                    variableValues[index] = string.Empty;
                     continue;
                 }
                 var curkeys = keyValue[0];
