@@ -45,6 +45,15 @@ namespace ALVIMEX.StringTools
             s = s.Replace(NumberFormatInfo.CurrentInfo.CurrencySymbol, String.Empty);
             s = s.Replace(CultureInfo.CurrentCulture.NumberFormat.PercentSymbol, String.Empty);
 
+            // When both separators appear, the last one is the decimal separator and the other
+            // is a group separator, which is removed.
+            int lastDot = s.LastIndexOf('.');
+            int lastComma = s.LastIndexOf(',');
+            if (lastDot >= 0 && lastComma >= 0)
+            {
+                s = s.Replace(lastDot > lastComma ? "," : ".", String.Empty);
+            }
+
             // Both separators become the current culture's decimal separator, so under a French
             // culture 1.5 and 1,5 both become 1,5 and parse to 1.5.
             s = s.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
