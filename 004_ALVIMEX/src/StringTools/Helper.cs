@@ -78,10 +78,10 @@ namespace ALVIMEX.StringTools
                 return String.Empty;
             }
 
-            // The key plus the text after it is removed wherever that combined string occurs; for
-            // a=b with key = this leaves a.
-            var strAfter = SubStringAfter(inputString, key, bIncludeKey);
-            return inputString.Replace(key + strAfter, String.Empty);
+            // The key plus the text after it is removed, or replaced by the key when it is included;
+            // for a=b with key = this leaves a, or a= with the key included.
+            var strAfter = SubStringAfter(inputString, key);
+            return inputString.Replace(key + strAfter, bIncludeKey ? key : String.Empty);
         }
 
         /// <summary>
@@ -109,14 +109,14 @@ namespace ALVIMEX.StringTools
                 startIndex = 0;
             }
 
-            var endIndex = inputString.Length - 1;
+            var endIndex = inputString.Length;
             if (!String.IsNullOrEmpty(to))
             {
                 endIndex = input.IndexOf(to.ToLower(), startIndex);
             }
             if ((startIndex != -1) && (endIndex != -1))
             {
-                endIndex += to.Length;
+                endIndex += string.IsNullOrEmpty(to) ? 0 : to.Length;
                 output = inputString.Substring(startIndex, endIndex - startIndex);
             }
             return output;
@@ -146,13 +146,15 @@ namespace ALVIMEX.StringTools
             var startIndex = 0;
             if (!string.IsNullOrEmpty(start))
             {
-                startIndex = input.IndexOf(start.ToLower(), offset) + start.Length;
+                startIndex = input.IndexOf(start.ToLower(), offset);
+                if (startIndex == -1) return output;
+                startIndex += start.Length;
             }
 
             var endIndex = inputString.Length;
             if (!string.IsNullOrEmpty(end))
             {
-                endIndex = input.IndexOf(end.ToLower(), startIndex + 1);
+                endIndex = input.IndexOf(end.ToLower(), startIndex);
             }
             if ((startIndex != -1) && (endIndex != -1))
             {
