@@ -13,7 +13,7 @@ namespace ALVIMEX
     {
         public static void SaveWindowState(ApplicationSettingsBase properties, string windowLocation, string windowSize, Form form)
         {
-            properties[windowLocation] = form.Location;
+            properties[windowLocation] = form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location;
 
             // When the form is not in normal state, save its restored size
             if (form.WindowState == FormWindowState.Normal)
