@@ -86,9 +86,9 @@ namespace ALVIMEX.SDK
             }
             catch
             {
-                // The caller never receives a half-built object it could dispose, so base disposal
-                // runs here before the exception is rethrown.
-                base.Dispose(true);
+                // The caller never receives a half-built object it could dispose, so disposal of the
+                // children and the base runs here before the exception is rethrown.
+                Dispose(true);
                 throw;
             }
         }
@@ -107,7 +107,7 @@ namespace ALVIMEX.SDK
             }
             catch
             {
-                base.Dispose(true);
+                Dispose(true);
                 throw;
             }
         }
