@@ -51,7 +51,7 @@ namespace ALVIMEX.SDK
         public AssemblyHelper()
         {
             // Each construction adds the handler again to the application-wide AssemblyResolve
-            // event, and Dispose does not remove it.
+            // event, and Dispose removes it.
             AppDomain.CurrentDomain.AssemblyResolve += currentDomain_AssemblyResolve;
         }
         #endregion
@@ -253,6 +253,7 @@ namespace ALVIMEX.SDK
                         err.Column,
                         err.ErrorNumber,
                         err.ErrorText);
+                        MessageBox.Show(sw.ToString());
                         return null;
                     }
                 }
@@ -587,6 +588,16 @@ namespace ALVIMEX.SDK
                          filePath));
                     return null;
                 }
+                catch (FileNotFoundException notFound)
+                {
+                    MessageBox.Show(notFound.Message + "\r\n\r\n" + filePath);
+                    return null;
+                }
+                catch (BadImageFormatException badImage)
+                {
+                    MessageBox.Show(badImage.Message + "\r\n\r\n" + filePath);
+                    return null;
+                }
             }
             else if (IsCSharpCode(filePath) || IsVbDotNetCode(filePath))
             {
@@ -606,11 +617,12 @@ namespace ALVIMEX.SDK
         #region IDisposable Members
 
         /// <summary>
-        /// Nothing is released here. The static cache and the AssemblyResolve subscription remain
+        /// Removes this instance's AssemblyResolve subscription. The static cache remains
         /// after an instance is disposed.
         /// </summary>
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing)
         {
+            AppDomain.CurrentDomain.AssemblyResolve -= currentDomain_AssemblyResolve;
         }
 
         public void Dispose()
