@@ -75,12 +75,14 @@ namespace ALVIMEX.SDK
 
         public unsafe sbyte* GetLPSTR(int i)
         {
-            return ((String2DV)_params[i]).GetLPSTR();
+            _str.Add(new String2DV((string)_params[i]));
+            return _str[checked(_str.Count - 1)].GetLPSTR();
         }
 
         public unsafe sbyte* GetLPCSTR(int i)
         {
-            return ((String2DV)_params[i]).GetLPCSTR();
+            _str.Add(new String2DV((string)_params[i]));
+            return _str[checked(_str.Count - 1)].GetLPCSTR();
         }
 
         /// <summary>
