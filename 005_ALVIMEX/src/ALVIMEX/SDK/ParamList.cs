@@ -76,12 +76,13 @@ namespace ALVIMEX.SDK
         // язык K позиции параметров отсчитывает с 1, здесь - с 0
         public unsafe SByte* GetLPSTR(int i)
         {
-            return ((String2DV)_params[i]).GetLPSTR();
+            _str.Add(new String2DV((string)_params[i]));
+            return _str[_str.Count - 1].GetLPSTR();
         }
 
         public unsafe SByte* GetLPCSTR(int i)
         {
-            return ((String2DV)_params[i]).GetLPCSTR();
+            return asLPCSTR((string)_params[i]);
         }
 
         /// <summary>
