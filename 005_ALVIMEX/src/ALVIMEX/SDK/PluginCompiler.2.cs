@@ -66,7 +66,8 @@ namespace ALVIMEX.SDK
                 provider = new CSharpCodeProvider();
             }
             var compilerResults = provider.CompileAssemblyFromSource(compilerParameters, sourceText);
-            if (compilerResults.Errors.Count > 0)
+            provider.Dispose();
+            if (compilerResults.Errors.HasErrors)
             {
                 Exception ex =
                     new Exception(string.Format("Failed to compile plugin from source.\nFile: {0}\nReason:\n{1}",
