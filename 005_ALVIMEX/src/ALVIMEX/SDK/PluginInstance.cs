@@ -81,9 +81,8 @@ namespace ALVIMEX.SDK
 
         public bool IsMethodPresent(string methodName)
         {
-            // GetMethod by name throws AmbiguousMatchException when the type has several public
-            // overloads of that name.
-            if (pluginObject.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public) != null)
+            // Any public instance method of that name counts, including one of several overloads.
+            if (Array.Exists(pluginObject.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public), m => m.Name == methodName))
                 return true;
 
             if (canHandlePluginEventMethodInfo != null)
@@ -101,9 +100,11 @@ namespace ALVIMEX.SDK
         {
             // A declared method wins; it receives the parameters as given, and exceptions it
             // throws arrive wrapped in TargetInvocationException.
-            MethodInfo methodInfo = pluginObject.GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public);
-            if (methodInfo != null)
-                return methodInfo.Invoke(pluginObject, parameters);
+            MethodInfo[] methodInfos = Array.FindAll(pluginObject.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public), m => m.Name == methodName);
+            if (methodInfos.Length == 1)
+                return methodInfos[0].Invoke(pluginObject, parameters);
+            if (methodInfos.Length > 1)
+                return pluginObject.GetType().InvokeMember(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, pluginObject, parameters);
 
             if (handlePluginEventMethodInfo != null)
             {
