@@ -140,7 +140,7 @@ namespace ALVIMEX.SDK
                 var pluginShortNameInKey = Path.GetFileNameWithoutExtension(pair.Key.Item1);
                 var classNameInKey = pair.Key.Item2;
                 var pluginInstance = pair.Value;
-                if (pluginShortNameInKey == pluginShortName && classNameInKey == className)
+                if (pluginShortNameInKey == pluginShortName && classNameInKey == className && pluginInstance != null)
                 {
                     return
                         pluginInstance
@@ -273,7 +273,8 @@ namespace ALVIMEX.SDK
         {
             foreach (var pair in m_pluginInstances)
             {
-                if (pluginDomain != m_pluginDomains[pair.Key.Item1])
+                AppDomain domainOfInstance;
+                if (false == m_pluginDomains.TryGetValue(pair.Key.Item1, out domainOfInstance) || pluginDomain != domainOfInstance)
                 {
                     continue;
                 }
