@@ -81,7 +81,7 @@ namespace TELVETIX
             CATALOGTABLE_APPLICATCONTROLS = 22,
             CATALOGTABLE_APPLICATRULES = 23,
             CATALOGTABLE_APPLICATDATATYPES = 24,
-            CATALOGTABLE_APPLICATDATA = 24,
+            CATALOGTABLE_APPLICATDATA = 25,
         }
 
         /// <summary>
@@ -115,7 +115,7 @@ namespace TELVETIX
             CATTABLE_WIZARDCONTROLS = 22,
             CATTABLE_WIZARDRULES = 23,
             CATTABLE_WIZARDDATATYPES = 24,
-            CATTABLE_WIZARDDATA = 24,
+            CATTABLE_WIZARDDATA = 25,
         }
 
         /// <summary>
