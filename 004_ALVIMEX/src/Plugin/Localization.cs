@@ -28,13 +28,13 @@ namespace ALVIMEX.Plugin
                 return "es";
 
             if (languageString == "SVE")
-                return "se";
+                return "sv";
 
             if (languageString == "NOR")
                 return "no";
 
             if (languageString == "CZE")
-                return "cz";
+                return "cs";
 
             if (languageString == "POL")
                 return "pl";
