@@ -40,7 +40,7 @@ namespace ALVIMEX.Plugin
             }
             else if (languageString == "SVE")
             {
-                return "se";
+                return "sv";
             }
             else if (languageString == "NOR")
             {
@@ -48,7 +48,7 @@ namespace ALVIMEX.Plugin
             }
             else if (languageString == "CZE")
             {
-                return "cz";
+                return "cs";
             }
             else if (languageString == "POL")
             {
