@@ -91,6 +91,9 @@ namespace ALVIMEX.FilterBuilder
 
         public FilterClauseDict(FilterClauseDict another) : base(another)
         {
+            ComparisonOperator = another.ComparisonOperator;
+            LogicalOperator = another.LogicalOperator;
+            _filterClause = another._filterClause;
         }
 
         public bool IsEmpty()
