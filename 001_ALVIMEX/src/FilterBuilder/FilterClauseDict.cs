@@ -21,13 +21,12 @@ namespace ALVIMEX.FilterBuilder
         {
         }
 
-        /// <summary>
-        /// Only the key/value pairs are copied. _filterClause starts empty, and the operators start
-        /// again at "=" and "AND".
-        /// </summary>
         public FilterClauseDict(FilterClauseDict another)
             : base(another)
         {
+            ComparisonOperator = another.ComparisonOperator;
+            LogicalOperator = another.LogicalOperator;
+            _filterClause = another._filterClause;
         }
 
         public bool IsEmpty()

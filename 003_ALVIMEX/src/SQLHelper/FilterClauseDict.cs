@@ -19,6 +19,9 @@ namespace ALVIMEX.SQLHelper
 
         public FilterClauseDict(FilterClauseDict another) : base(another)
         {
+            ComparisonOperator = another.ComparisonOperator;
+            LogicalOperator = another.LogicalOperator;
+            _filterClause = another._filterClause;
         }
 
         public bool IsEmpty()
