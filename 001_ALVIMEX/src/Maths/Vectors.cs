@@ -62,7 +62,7 @@ namespace ALVIMEX.Maths
 
 		public override int GetHashCode()
 		{
-			return System.Convert.ToInt32( x  + 1000 * y );
+			return unchecked( (int)( x  + 1000 * y ) );
 		}
 
 		public static bool operator == (Vec2d a, Vec2d b)

@@ -78,7 +78,7 @@ namespace ALVIMEX.Maths
 
         public override int GetHashCode()
         {
-            return System.Convert.ToInt32(x + 1000.0 * y);
+            return unchecked((int)(x + 1000.0 * y));
         }
 
         public static bool operator ==(Vec2f a, Vec2f b)
