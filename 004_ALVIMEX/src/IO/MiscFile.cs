@@ -76,7 +76,7 @@ namespace ALVIMEX.IO
                 for (int i = 0; i < LangItems.Count; i++)
                 {
                     string fileExt = LangItems[i].FileExt;
-                    if (fileExt == string.Empty)
+                    if (string.IsNullOrEmpty(fileExt))
                         continue;
 
                     string[] ts = fileExt.Split(';');
