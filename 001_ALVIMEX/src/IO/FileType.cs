@@ -57,7 +57,7 @@ namespace ALVIMEX.IO {
 
 				for (int i = 0; i < LangItems.Count; i++) {
 					fileExt = LangItems[i].FileExt;
-					if (fileExt != string.Empty) {
+					if (!string.IsNullOrEmpty(fileExt)) {
 						wins = fileExt.Split(new char[] { ';' });
 						foreach (string win in wins) {
 							//bypass empty string
@@ -102,7 +102,7 @@ namespace ALVIMEX.IO {
 
 				for (int i = 0; i < LangItems.Length; i++) {
 					fileExt = LangItems[i].FileExt;
-					if (fileExt != string.Empty) {
+					if (!string.IsNullOrEmpty(fileExt)) {
 						wins = fileExt.Split(new char[] { ';' });
 						foreach (string win in wins) {
 							//bypass empty string
