@@ -250,10 +250,17 @@ namespace ALVIMEX.StringTools
             // With the currency symbol already removed, the percent symbol is dropped without
             // scaling, so "50%" reads as 50, not 0.5.
             s = s.Replace(CultureInfo.CurrentCulture.NumberFormat.PercentSymbol, string.Empty);
+            // When both marks appear, the last one is the decimal separator and the other is a
+            // group separator, which is removed: "1,234.5" becomes "1234.5".
+            int lastDot = s.LastIndexOf('.');
+            int lastComma = s.LastIndexOf(',');
+            if (lastDot >= 0 && lastComma >= 0)
+            {
+                s = s.Replace(lastDot > lastComma ? "," : ".", string.Empty);
+            }
             // Both dot and comma become the current culture's decimal separator, so either mark
             // works: under a comma culture "12.5" becomes "12,5", and under en-US "12,5" becomes
-            // "12.5". Text with both marks, such as "1,234.5", ends up with two decimal marks and
-            // fails both parses.
+            // "12.5".
             s = s.Replace(".", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
             s = s.Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);// On considere que le decimal separator utilisé est la virgule par defaut ( . => a => ,)
             try
