@@ -206,5 +206,42 @@ namespace FrameworkLife
             Assert.False(started);
             Assert.Equal("ALVIMEX.SDK can't detect a valid licence (hardware key or hours)", message.Item2);
         }
+
+        // The framework's helpers on the open scene and its dico: an id list, a price, a VarString, a dico write.
+        [Fact]
+        public void HelpersReadTheSceneAndWriteTheDico()
+        {
+            string sceneFile = Path.Combine(Path.GetTempPath(), "FrameworkTests_Helpers.scn");
+            File.WriteAllText(sceneFile, "[Scene]\nNAME=Helpers\n[Object 1]\nNAME=Base unit\nKEYWORD.PRICE=1,234.50\nVARSTRING=TopLeftOn:=0|C55:=10|\n[Object 4]\nNAME=Wall unit\nKEYWORD.PRICE=100\n");
+            string dicoFile = Path.Combine(Path.GetTempPath(), "FrameworkTests_Helpers.lng");
+            File.WriteAllText(dicoFile, "KEYLANGUAGE=FRA\nIdent\tFRA\tENG\n1\tMeuble bas\tBase unit\n2\tJoue gauche\t\n");
+            using (Appli host = new Appli("SDK_default_kdsqlite"))
+            {
+                Assert.True(HostModel.Instance.GetSession(host.SessionId).Scene.FileLoad(sceneFile));
+                // The framework's appli holds the session too; it lets it go at the end, as the host's other tests need.
+                using (AppliComponent appli = new AppliComponent())
+                {
+                    // An id list that names an id twice, and an amount with a group separator.
+                    ObjectInfoListFilter ids = new ObjectInfoListFilter("1,4,1") { LogicalOperator = "OR" };
+                    string found = appli.Scene.SceneGetObjectIdList(null, ids.ToFilterClause());
+                    Assert.Equal("1,4", found);
+                    Assert.Equal(1334.5, Articles.SumObjectKeywordInfo(new Articles(appli, found), "PRICE"));
+
+                    // A VarString that ends with its separator.
+                    string[] names, values;
+                    string c55;
+                    Assert.True(ScriptHelper.VarString.ExtractVariableFromVarString(new Article(appli, 1).VarString, out names, out values));
+                    Assert.True(ScriptHelper.VarString.ExtractValueFromVarString(names, values, "C55", out c55));
+                    Assert.Equal("10", c55);
+
+                    // The dico's ENG column written back, picked among several language codes.
+                    Assert.True(appli.Dico.FileLoad(dicoFile));
+                    DicoHelper.DicoTable dico = DicoHelper.IO.Read(appli.Dico, false, null);
+                    dico[1][dico.Header.IndexOf("ENG")] = "Left side panel";
+                    Assert.True(DicoHelper.IO.Write(appli.Dico, dico, "FRA;ENG", null));
+                    Assert.Equal("Left side panel", appli.Dico.GetStringFromKey("Joue gauche", "ENG"));
+                }
+            }
+        }
     }
 }
