@@ -4,7 +4,7 @@
  * itself, while FillFromQuery opens an OLE DB connection chosen by file type and runs a query.
  * Both begin with Clear, so each load replaces the previous table, header names and filter. Filter
  * keeps a subset of rows that DataRows, GetColumnContent and DataRowsToString use until the next
- * load, and a connection, once made, is reused by later queries.
+ * load, and a connection, once made, is reused by later queries on the same file.
  */
 using System;
 using System.Collections.Generic;
@@ -154,6 +154,7 @@ namespace ALVIMEX.DataHelper
         public void CreateFromPath(string filedir, string filename)
         {
             Clear();
+            if (HasConnection()) { _oOleDbConnection.Close(); _oOleDbConnection = null; }
 
             if (_oFileHelper == null)
                 _oFileHelper = new ALVIMEX.IO.File(filedir, filename);
@@ -196,6 +197,8 @@ namespace ALVIMEX.DataHelper
 
             string[] fields = null;
 
+            try
+            {
             while (!srCSV.EndOfStream)
             {
                 string line = srCSV.ReadLine().Trim();
@@ -228,8 +231,12 @@ namespace ALVIMEX.DataHelper
                 }
             }
 
-            srCSV.Close();
-            srCSV.Dispose();
+            }
+            finally
+            {
+                srCSV.Close();
+                srCSV.Dispose();
+            }
 
             return !IsEmpty();
         }
@@ -309,7 +316,7 @@ namespace ALVIMEX.DataHelper
 
                 _oOleDbConnection.Close();
             }
-            catch (Exception) { return false; }
+            catch (Exception) { if (HasConnection()) { _oOleDbConnection.Close(); } return false; }
 
             return !IsEmpty();
         }
