@@ -42,9 +42,11 @@ namespace ALVIMEX.IO
                 File.Delete(outputPath);
             }
 
-            var fs = new FileStream(emfPath, FileMode.Open, FileAccess.Read);
-            var emf = new System.Drawing.Imaging.Metafile(fs);
-            fs.Close();
+            System.Drawing.Imaging.Metafile emf;
+            using (var fs = new FileStream(emfPath, FileMode.Open, FileAccess.Read))
+            {
+                emf = new System.Drawing.Imaging.Metafile(fs);
+            }
 
             if (emf == null)
             {
@@ -76,7 +78,9 @@ namespace ALVIMEX.IO
                 img = emf.GetThumbnailImage(rasterWidth, rasterHeight, callb, IntPtr.Zero);
             }
 
-            img.Save(outputPath);
+            img.Save(outputPath, System.Drawing.Imaging.ImageFormat.Bmp);
+            img.Dispose();
+            emf.Dispose();
             return System.IO.File.Exists(outputPath);
         }
     }
