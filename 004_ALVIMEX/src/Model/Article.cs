@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Diagnostics;
+using System.Text.RegularExpressions;
 
 
 namespace ALVIMEX.Model
@@ -16,7 +17,7 @@ namespace ALVIMEX.Model
 			{
 				string objectInfo = oi.ToString();
 
-				result = result.ToUpper().Replace("%" + objectInfo, article.Ref);
+				result = Regex.Replace(result, Regex.Escape("%" + objectInfo), m => article.GetStringInfo(oi), RegexOptions.IgnoreCase);
 			}
 
 			return result;
@@ -100,8 +101,10 @@ namespace ALVIMEX.Model
         public Articles GetSubObjectList(bool bIsValid = true, bool bIsPlaced = true)
         {
             FilterBuilder.FilterClauseDict filterIsValidPlaced = new FilterBuilder.FilterClauseDict();
-            filterIsValidPlaced.Add(SDK.SceneEnum.ObjectInfo.ISPLACED, true);
-            filterIsValidPlaced.Add(SDK.SceneEnum.ObjectInfo.ISVALID, true);
+            if (bIsPlaced)
+                filterIsValidPlaced.Add(SDK.SceneEnum.ObjectInfo.ISPLACED, true);
+            if (bIsValid)
+                filterIsValidPlaced.Add(SDK.SceneEnum.ObjectInfo.ISVALID, true);
 
             FilterBuilder.FilterClauseDict filterObjectId = new FilterBuilder.FilterClauseDict();
             filterObjectId.Add(SDK.SceneEnum.ObjectInfo.PARENTID, -1);
@@ -308,7 +311,9 @@ namespace ALVIMEX.Model
 
             set
             {
-                if (ObjectId != value.ObjectId )
+                if (value == null)
+                    SetStringInfo(SDK.SceneEnum.ObjectInfo.HOSTID, "-1");
+                else if (ObjectId != value.ObjectId )
                     SetStringInfo(SDK.SceneEnum.ObjectInfo.HOSTID, value.ObjectId.ToString());
             }
         }
@@ -783,7 +788,7 @@ namespace ALVIMEX.Model
                 return false;
 
             int indexFinishStart = finishesConfig.IndexOf(';') + 2;
-            if (indexFinishStart == -1)
+            if (indexFinishStart > finishesConfig.Length)
                 return false;
 
             string finishesStr = finishesConfig.Substring(indexFinishStart, finishesConfig.Length - indexFinishStart);
@@ -887,8 +892,11 @@ namespace ALVIMEX.Model
 
             // If they have the same Location
             // if we move one object into another, the obect's dims can still be the same
-            // sine the object is resized by the host
-            return (this.Position == another.Position);
+            // sine the object is resized by the host; else their boxes overlap
+            Maths.Vec3d p1 = this.Position, d1 = this.Dimension, p2 = another.Position, d2 = another.Dimension;
+            return p1 == p2 || p1.x < p2.x + d2.x && p2.x < p1.x + d1.x
+                && p1.y < p2.y + d2.y && p2.y < p1.y + d1.y
+                && p1.z < p2.z + d2.z && p2.z < p1.z + d1.z;
         }
 
         /// <summary>
