@@ -36,8 +36,7 @@ namespace ALVIMEX.Plugin {
             }
             catch (ReflectionTypeLoadException e)
             {
-                MessageBox.Show(e.Message);
-                return null;
+                return e.Types.Where(t => t != null).SelectMany(t => t.GetMethods()).Select(m => m.Name).ToArray();
             }
         }
 
