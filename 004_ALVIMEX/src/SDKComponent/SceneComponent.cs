@@ -255,12 +255,13 @@ namespace ALVIMEX.SDKComponent
         {
             string save = SelectionGetList();
             DeselectAll();
-            if (SelectionSetList(ids))
+            bool res = SelectionSetList(ids);
+            if (res)
             {
                 EditDelete();
             }
             SelectionSetList(save);
-            return true;
+            return res;
         }
 
         public bool GetBndBox2d(ALVIMEX.SDK.SceneEnum.ViewMode viewMode, ref double xmin, ref double ymin, ref double xmax, ref double ymax)
