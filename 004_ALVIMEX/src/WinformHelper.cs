@@ -38,6 +38,7 @@ namespace ALVIMEX
             // check keeps a window from reopening on a monitor that is no longer attached.
             if (!location.IsEmpty && IsVisibleOnAnyScreen(rect))
             {
+                form.StartPosition = FormStartPosition.Manual;
                 form.Location = location;
             }
             else
