@@ -21,9 +21,9 @@ namespace ALVIMEX
 
         public static void SaveWindowState(ApplicationSettingsBase properties, string windowLocation, string windowSize, Form form)
         {
-            properties[windowLocation] = form.Location;
-            // A maximized or minimized form's Size is not its normal size, so RestoreBounds is
-            // stored instead, while the location is stored as it is.
+            properties[windowLocation] = form.WindowState == FormWindowState.Normal ? form.Location : form.RestoreBounds.Location;
+            // A maximized or minimized form's Size and Location are not its normal ones, so
+            // RestoreBounds is stored instead.
             if (form.WindowState == FormWindowState.Normal)
                 properties[windowSize] = form.Size;
             else
