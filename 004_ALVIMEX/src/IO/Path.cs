@@ -38,7 +38,7 @@ namespace ALVIMEX.IO
                 return string.Empty;
             }
 
-            var bandeau = path.Replace(@"\\", @"\");
+            var bandeau = path.StartsWith(@"\\") ? @"\\" + path.Substring(2).Replace(@"\\", @"\") : path.Replace(@"\\", @"\");
             var fsToLocalPath = new System.Uri(bandeau);
             return fsToLocalPath.LocalPath;
         }
