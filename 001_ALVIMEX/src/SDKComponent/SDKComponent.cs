@@ -252,9 +252,15 @@ namespace ALVIMEX.SDKComponent  // this namespace is used into Xml plugin
         {
             IntPtr hwnd = (IntPtr)System.Convert.ToInt32(GetCallParamsInfo(CallParamId.ID_CALL_PARAMS_HWND));
             Control c = Control.FromHandle(hwnd);
-            NativeWindow mwin = new NativeWindow();
-            mwin.AssignHandle(hwnd);
+            OwnerWindow mwin = new OwnerWindow(hwnd);
             return mwin;
+        }
+
+        private sealed class OwnerWindow : IWin32Window
+        {
+            private readonly IntPtr _handle;
+            public OwnerWindow(IntPtr handle) { _handle = handle; }
+            public IntPtr Handle { get { return _handle; } }
         }
 
         public bool Start(int iCallParamsBlock)
@@ -399,10 +405,10 @@ namespace ALVIMEX.SDKComponent  // this namespace is used into Xml plugin
                 {
                     case 0: coeff = 1.0; break;
                     case 1: coeff = 10.0; break;
-                    case 2: coeff = 1.0; break;
-                    case 3: coeff = 1.0; break;
-                    case 4: coeff = 1.0; break;
-                    case 5: coeff = 1.0; break;
+                    case 2: coeff = 25.4; break;
+                    case 3: coeff = 25.4; break;
+                    case 4: coeff = 25.4; break;
+                    case 5: coeff = 25.4; break;
                     case 6: coeff = 1.0; break;
                     case 7: coeff = 1.0; break;
                     case 8: coeff = 0.1; break;
