@@ -74,6 +74,7 @@ namespace ALVIMEX.Plugin
                 CurrentAppli.Scene.ViewSetMode(SceneEnum.ViewMode.vm3d);
             }
 
+            AppDomain.CurrentDomain.UnhandledException -= new UnhandledExceptionEventHandler(MyHandler);
             AppDomain.CurrentDomain.UnhandledException += new UnhandledExceptionEventHandler(MyHandler);
         }
 
