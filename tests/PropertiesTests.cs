@@ -199,6 +199,11 @@ namespace ALVIMEX.Tests
                 Assert.Equal("Sample kitchen", rows["SceneName"].GetValue(grid.SelectedObject));
                 Assert.Equal(4000.0, rows["SceneDimX"].GetValue(grid.SelectedObject));
                 Assert.True(rows["SceneFilePath"].IsReadOnly);
+
+                // Closed by the person, it opens again.
+                form.Close();
+                form = host.Open<SessionProperties>(host.Plugin.SessionProperties);
+                Assert.Equal(host.Appli.SessionId, ((Appli)form.SessionPropertyGrid.SelectedObject).SessionId);
             }
         }
 
