@@ -133,6 +133,31 @@ ISPLACED=1
             }
         }
 
+        [Fact]
+        public void InchCatalogDimensionsAndDeletionKeepingTheSelection()
+        {
+            string sceneFile = Path.Combine(Path.GetTempPath(), "FrameworkTests_Kitchen.scn");
+            string catalogFile = Path.Combine(Path.GetTempPath(), "KITCHEN.cat");
+            File.WriteAllText(sceneFile, KitchenScene);
+            File.WriteAllText(catalogFile, "[Catalog]\nNAME=Kitchen\nUNITRANK=" + (int)CatalogEnum.UnitId.INCHDECIMAL + "\n");
+            using (Appli host = new Appli("SDK_default_kdsqlite"))
+            using (AppliComponent appli = new AppliComponent())
+            {
+                Assert.True(HostModel.Instance.GetSession(host.SessionId).Scene.FileLoad(sceneFile));
+                Assert.True(HostModel.Instance.GetSession(host.SessionId).Catalog.FileLoad(catalogFile, string.Empty));
+
+                // The catalog's dimensions are in inches.
+                Assert.Equal(600 * 25.4, new Article(appli, 1).DimensionX, 6);
+
+                // Deleting a list keeps what the person had selected; ids that cannot be selected delete nothing.
+                Assert.True(appli.Scene.SelectionSetList("4"));
+                Assert.True(appli.SceneComponent.DeleteArticleList(new Articles(appli, "5")));
+                Assert.Equal("4", appli.Scene.SelectionGetList());
+                Assert.False(appli.SceneComponent.DeleteFromIdList("99"));
+            }
+            File.Delete(catalogFile);
+        }
+
         // A plugin on PluginBase, as the repo's plugins set their items and their form; its DLL is named after its namespace.
         private const string LifePlugin = @"
 using System;
