@@ -206,8 +206,23 @@ namespace ALVIMEX.Tests
             int tabs = form.tcEditors.TabCount;
             Field<ToolStripMenuItem>("cmiRemovePage").PerformClick();
             Assert.Equal(tabs - 1, form.tcEditors.TabCount);
+            // File > Close closes the selected page too.
+            form.tcEditors.SelectedTab = form.tcEditors.TabPages.Cast<TabPage>().Single(page => page.Text == "Js.Plugin0.Blank.js");
+            Pick("miClose");
+            Assert.Equal(tabs - 2, form.tcEditors.TabCount);
+            Assert.DoesNotContain("Js.Plugin0.Blank.js", form.tcEditors.TabPages.Cast<TabPage>().Select(page => page.Text));
+
+            // Save As offers the filter of the file's type, here the third one of the list.
+            SaveFileDialog saveDialog = Field<SaveFileDialog>("saveFileDialog");
+            string third = Path.ChangeExtension(file, saveDialog.Filter.Split('|')[5].TrimStart('*'));
+            File.WriteAllText(third, string.Empty);
+            OpenTab(form, third);
+            SaveAs(Path.GetFileName(Path.ChangeExtension(copy, Path.GetExtension(third))));
+            Assert.Equal(3, saveDialog.FilterIndex);
             File.Delete(file);
             File.Delete(copy);
+            File.Delete(third);
+            File.Delete(Path.ChangeExtension(copy, Path.GetExtension(third)));
         }
 
         [Fact]
@@ -335,6 +350,12 @@ namespace ALVIMEX.Tests
             Assert.Equal("Objects()", Field<ComboBox>("cbMethods").Text);
             Pick("miCodeExecute");
             Assert.Equal("Objects() -> 4", LastOutput);
+            // Execute in the editor's context menu runs it too.
+            ListView output = Field<ListView>("sdkCallsHistoryListView");
+            int calls = output.Items.Count;
+            Pick("cmiExecute");
+            Assert.Equal(calls + 1, output.Items.Count);
+            Assert.Equal("Objects() -> 4", LastOutput);
             Directory.Delete(Path.GetDirectoryName(file), true);
         }
 
@@ -415,6 +436,13 @@ namespace ALVIMEX.Tests
             methods.SelectedIndex = methods.FindStringExact("ObjectGetInfo");
             Assert.Equal("2", grid.Rows[0].Cells[2].Value);
             Assert.Equal("REF", grid.Rows[1].Cells[2].Value);
+
+            // A method that returns nothing: the call is logged with an empty result.
+            classes.SelectedIndex = classes.FindStringExact("Appli");
+            methods.SelectedIndex = methods.FindStringExact("SetSessionId");
+            grid.Rows[0].Cells[2].Value = _editor.Host.SessionId.ToString();
+            typeof(Control).GetMethod("OnKeyUp", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { new KeyEventArgs(Keys.Return) });
+            Assert.Equal("SetSessionId(" + _editor.Host.SessionId + "); -> ", LastOutput);
         }
 
         [Fact]
