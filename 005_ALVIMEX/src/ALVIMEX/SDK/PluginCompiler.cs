@@ -56,6 +56,7 @@ namespace ALVIMEX.SDK
                 codeDomProvider = new CSharpCodeProvider();
 
             CompilerResults compilerResults = codeDomProvider.CompileAssemblyFromSource(compilerParameters, sourceText);
+            codeDomProvider.Dispose();
             if (compilerResults.Errors.HasErrors)
             {
                 Exception compileErrors = new Exception(string.Format("Failed to compile plugin from source.\nFile: {0}\nReason:\n{1}",
