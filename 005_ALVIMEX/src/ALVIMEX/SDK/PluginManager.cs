@@ -141,7 +141,7 @@ namespace ALVIMEX.SDK
                 string currentClassName = keyAndValue.Key.Item2;
                 PluginInstance pluginInstance = keyAndValue.Value;
 
-                if (Path.GetFileNameWithoutExtension(assemblyFilename) == pluginShortName && currentClassName == className)
+                if (Path.GetFileNameWithoutExtension(assemblyFilename) == pluginShortName && currentClassName == className && pluginInstance != null)
                     return pluginInstance.InvokeMethod(methodName, @params);
             }
 
@@ -347,7 +347,8 @@ namespace ALVIMEX.SDK
             {
                 // Maps each entry's assembly path to its domain and returns the first match in
                 // dictionary order, which may be a null entry left by a failed load.
-                if (pluginDomain == m_pluginDomains[keyAndValue.Key.Item1])
+                AppDomain domainOfInstance;
+                if (m_pluginDomains.TryGetValue(keyAndValue.Key.Item1, out domainOfInstance) && pluginDomain == domainOfInstance)
                     return keyAndValue.Value;
             }
 
