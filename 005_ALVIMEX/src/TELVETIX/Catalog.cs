@@ -945,7 +945,7 @@ namespace TELVETIX
         }
 
         /// <summary>
-        /// Covers table numbers 0 to 24 and matches CatalogueTableId value for value, with the
+        /// Covers table numbers 0 to 25 and matches CatalogueTableId value for value, with the
         /// wizard names here standing where CatalogueTableId uses its applicat names.
         /// </summary>
         public enum CatalogTableId
@@ -975,7 +975,7 @@ namespace TELVETIX
             CATTABLE_WIZARDCONTROLS = 22,
             CATTABLE_WIZARDRULES = 23,
             CATTABLE_WIZARDDATATYPES = 24,
-            CATTABLE_WIZARDDATA = 24
+            CATTABLE_WIZARDDATA = 25
         }
 
         /// <summary>
@@ -1036,7 +1036,7 @@ namespace TELVETIX
             CATALOGTABLE_APPLICATCONTROLS = 22,
             CATALOGTABLE_APPLICATRULES = 23,
             CATALOGTABLE_APPLICATDATATYPES = 24,
-            CATALOGTABLE_APPLICATDATA = 24
+            CATALOGTABLE_APPLICATDATA = 25
         }
 
         #region IDisposable members
