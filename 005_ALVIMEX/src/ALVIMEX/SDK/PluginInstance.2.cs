@@ -84,9 +84,7 @@ namespace ALVIMEX.SDK
         [return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
         public bool IsMethodPresent(string methodName)
         {
-            var nameWithResult = pluginObject.GetType().GetMethod(methodName,
-                                                  BindingFlags.Instance | BindingFlags.Public);
-            bool probablyPresent = nameWithResult != null;
+            bool probablyPresent = Array.Exists(pluginObject.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public), m => m.Name == methodName);
             if (probablyPresent)
             {
                 return true;
@@ -104,14 +102,14 @@ namespace ALVIMEX.SDK
 
         public object InvokeMethod(string methodName, object[] parameters)
         {
-            var nameWithResult =
-                pluginObject
-                .GetType()
-                .GetMethod(methodName,
-                           BindingFlags.Instance | BindingFlags.Public);
-            if (nameWithResult != null)
+            var namesWithResult = Array.FindAll(pluginObject.GetType().GetMethods(BindingFlags.Instance | BindingFlags.Public), m => m.Name == methodName);
+            if (namesWithResult.Length == 1)
             {
-                return nameWithResult.Invoke(pluginObject, parameters);
+                return namesWithResult[0].Invoke(pluginObject, parameters);
+            }
+            if (namesWithResult.Length > 1)
+            {
+                return pluginObject.GetType().InvokeMember(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.InvokeMethod, null, pluginObject, parameters);
             }
             if (handlePluginEventMethodInfo != null)
             {
