@@ -94,6 +94,17 @@ namespace NAME
         }
 
         [Fact]
+        public void CallsAPluginMethodThatHasOverloads()
+        {
+            string file = PluginFolder.PathOf("SdkOverloads.cs");
+            File.WriteAllText(file, "namespace SdkOverloads { public class Plugin { public int Add(int a, int b) { return a + b; } public string Add(string a, string b) { return a + b; } } }");
+            Assert.True(manager.LoadAndCreateInstance(file, "SdkOverloads.Plugin"));
+            Assert.True(manager.IsMethodPresent(file, "SdkOverloads.Plugin", "Add"));
+            Assert.Equal(5, manager.InvokeMethod(file, "SdkOverloads.Plugin", "Add", new object[] { 2, 3 }));
+            Assert.Equal("ab", manager.InvokeMethod(file, "SdkOverloads.Plugin", "Add", new object[] { "a", "b" }));
+        }
+
+        [Fact]
         public void UnknownFileOrClassGivesTheCodesOwnErrors()
         {
             string file = PluginFolder.PathOf("SdkOwnDomain.dll");
@@ -105,6 +116,8 @@ namespace NAME
             Assert.False(manager.IsMethodPresent(file, "SdkOwnDomain.NoSuchClass", "Add"));
             MissingMethodException call = Assert.Throws<MissingMethodException>(() => manager.InvokeMethod(file, "SdkOwnDomain.NoSuchClass", "Add", new object[] { 1, 2 }));
             Assert.Equal("Wrong filename or plugin is not loaded.", call.Message);
+            Exception shortName = Assert.Throws<Exception>(() => manager.InvokeMethodOfShortNamedPlugin("SdkOwnDomain", "SdkOwnDomain.NoSuchClass", "Add", new object[] { 1, 2 }));
+            Assert.Equal("Wrong name or plugin is not loaded.", shortName.Message);
             Assert.Throws<Exception>(() => manager.InvokeMethodOfShortNamedPlugin("NoSuchPlugin", "NoSuchPlugin.Plugin", "Add", new object[0]));
         }
 
@@ -128,6 +141,8 @@ namespace NAME
         {
             Type type = PluginCompiler.CompilePlugin("public class Compiled { public int Two() { return 2; } }", PluginCompiler.Language.CSharp, "ok.cs").GetType("Compiled");
             Assert.Equal(2, type.GetMethod("Two").Invoke(Activator.CreateInstance(type), null));
+            // A warning (an unused variable) does not stop the plugin.
+            Assert.NotNull(PluginCompiler.CompilePlugin("public class Warned { public int Two() { int unused; return 2; } }", PluginCompiler.Language.CSharp, "warned.cs").GetType("Warned"));
 
             Exception error = Assert.Throws<Exception>(() => PluginCompiler.CompilePlugin("public class Broken { int x = ; }", PluginCompiler.Language.CSharp, "broken.cs"));
             Assert.Contains("broken.cs", error.Message);
