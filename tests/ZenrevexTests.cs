@@ -78,10 +78,11 @@ namespace ALVIMEX.Tests
             Directory.CreateDirectory(folder);
             File.WriteAllBytes(Path.Combine(folder, "ZENREVEX_A_21G.jpg"), new byte[] { 1, 2, 3 });
             File.WriteAllBytes(Path.Combine(folder, "ZENREVEX_C3.jpg"), new byte[] { 4, 5 });
+            File.WriteAllBytes(Path.Combine(folder, "ZENREVEX_P_260_22_31.jpg"), new byte[] { 6 });
 
             Word.Document quote = new Word.ApplicationClass().Documents.Add();
             string[][] first = { new[] { "Vignette", "Désignation", "Qté", "F." }, new[] { "A/1", "Meuble", "1", "G" }, new[] { "B2", "Porte", "1", "D" } };
-            string[][] second = { new[] { "Total", "Vignette", "Prix" }, new[] { "", "C3", "10" } };
+            string[][] second = { new[] { "Total", "Vignette", "Prix" }, new[] { "", "C3", "10" }, new[] { "", "P/60/2:1", "20" } };
             foreach (string[][] rows in new[] { first, second })
             {
                 Word.Table table = quote.Tables.Add(rows.Length, rows[0].Length);
@@ -106,6 +107,8 @@ namespace ALVIMEX.Tests
             Assert.Equal("\tPorte\t1\tD", lines[2]);
             // Colonne "Vignette" en 2e position, sans colonne F.
             Assert.Equal("\t[image ZENREVEX_C3.jpg, 2 bytes]\t10", lines[5]);
+            // Plusieurs caractères réservés, le dernier en fin de référence : tous sont remplacés.
+            Assert.Equal("\t[image ZENREVEX_P_260_22_31.jpg, 1 bytes]\t20", lines[6]);
             Assert.Empty(Directory.GetFiles(folder));
             Assert.Contains("Insertion impossible", File.ReadAllText(Path.Combine(dir, "ZenreVex.log")));
         }
