@@ -103,7 +103,7 @@ namespace ALVIMEX.Tests
         }
 
         [Fact]
-        public void J23_TheHostsHelpMenuOpensTheEditorAndShowsItAgain()
+        public void TheHostsHelpMenuOpensTheEditorAndShowsItAgain()
         {
             string bin = Path.GetDirectoryName(typeof(Appli).Assembly.Location);
             string[] files = Directory.GetFiles(bin, "*.dll").Select(Path.GetFileName).Where(file => file != "ALVIMEX.SDK.dll" && file != "Word.dll").ToArray();
@@ -116,7 +116,7 @@ namespace ALVIMEX.Tests
         }
 
         [Fact]
-        public void J23_TheEditorWindowIsOwnedByTheHostWindowAndClosingOnlyHidesIt()
+        public void TheEditorWindowIsOwnedByTheHostWindowAndClosingOnlyHidesIt()
         {
             MainEditorForm form = _editor.Form;
             Assert.True(form.Visible);
@@ -132,7 +132,7 @@ namespace ALVIMEX.Tests
         }
 
         [Fact]
-        public void J24_EditingNewOpenSaveSaveAsUndoClipboardFindReplaceGoto()
+        public void EditingNewOpenSaveSaveAsUndoClipboardFindReplaceGoto()
         {
             MainEditorForm form = _editor.Form;
             // File > New lists the blank templates, Samples the others.
@@ -226,7 +226,7 @@ namespace ALVIMEX.Tests
         }
 
         [Fact]
-        public void J25_CodeExplorerCombosAndErrorListFollowTheParse()
+        public void CodeExplorerCombosAndErrorListFollowTheParse()
         {
             MainEditorForm form = _editor.Form;
             string file = Path.Combine(Path.GetTempPath(), "DeveloperToolsTests_" + Guid.NewGuid().ToString("N") + ".cs");
@@ -272,7 +272,7 @@ namespace ALVIMEX.Tests
         }
 
         [Fact]
-        public void J26_OptionsChangeEveryTabAndAboutShowsTheVersion()
+        public void OptionsChangeEveryTabAndAboutShowsTheVersion()
         {
             MainEditorForm form = _editor.Form;
             OpenTab(form, Path.Combine(Path.GetDirectoryName(typeof(MainEditorForm).Assembly.Location), "src", "Vb.Plugin0.Blank.vb"));
@@ -330,7 +330,7 @@ namespace ALVIMEX.Tests
         }
 
         [Fact]
-        public void J27_SaveCompilesTheSourceAndExecuteRunsThePickedMethod()
+        public void SaveCompilesTheSourceAndExecuteRunsThePickedMethod()
         {
             MainEditorForm form = _editor.Form;
             string file = TempSource("Counter.cs", "using ALVIMEX.SDK;\nnamespace Sample\n{\n    public class Counter\n    {\n        public int Objects() { return new Appli().Scene.SceneGetObjectsNb() + missing; }\n    }\n}\n");
@@ -360,7 +360,7 @@ namespace ALVIMEX.Tests
         }
 
         [Fact]
-        public void J28_LoadUnloadAndReloadTheBlankPluginInTheHostAndLoadAgainAfterACompileError()
+        public void LoadUnloadAndReloadTheBlankPluginInTheHostAndLoadAgainAfterACompileError()
         {
             MainEditorForm form = _editor.Form;
             // File > New from the shipped C# template, saved as Plugin0.cs as its first comment says.
@@ -412,7 +412,7 @@ namespace ALVIMEX.Tests
         }
 
         [Fact]
-        public void J29_TestSdkTabCallsTheLiveSessionWithTypedArguments()
+        public void TestSdkTabCallsTheLiveSessionWithTypedArguments()
         {
             MainEditorForm form = _editor.Form;
             form.tcEditors.SelectedTab = form.tcEditors.TabPages.Cast<TabPage>().Single(page => page.Text == "Test SDK");
@@ -446,7 +446,7 @@ namespace ALVIMEX.Tests
         }
 
         [Fact]
-        public void J30_JavaScriptExecuteNeedsTheScriptControl()
+        public void JavaScriptExecuteNeedsTheScriptControl()
         {
             MainEditorForm form = _editor.Form;
             string file = TempSource("Sum.js", "function Sum(a, b) {\n    return a + b;\n}\n");

@@ -151,7 +151,7 @@ namespace PersonAtTheWindow
         }
 
         [Fact]
-        public void J18MenuItemOpensTheWindowAndShowsTheSameOneAgain()
+        public void MenuItemOpensTheWindowAndShowsTheSameOneAgain()
         {
             string output = RunPluginManager(string.Empty, "admin", new[] { "list" }, "menus\nmenu Plugin Manager\nmenu Plugin Manager\nmenu pm list\nquit\n");
 
@@ -161,7 +161,7 @@ namespace PersonAtTheWindow
         }
 
         [Fact]
-        public void J19ListShowsTheHostsPluginsWithTheirStateVersionAndStatus()
+        public void ListShowsTheHostsPluginsWithTheirStateVersionAndStatus()
         {
             string output = RunPluginManager("zenrevex.dll=1\nMissing.dll=1\nBroken.cs=0\n", "admin", new[] { "list", "tab 1" }, "menu Plugin Manager\nmenu pm list\nmenu pm tab 1\nquit\n");
 
@@ -174,7 +174,7 @@ namespace PersonAtTheWindow
         }
 
         [Fact]
-        public void J20CheckboxesAndLoadAllUnloadAllEnableAndDisableTheHostsPlugins()
+        public void CheckboxesAndLoadAllUnloadAllEnableAndDisableTheHostsPlugins()
         {
             string output = RunPluginManager("zenrevex.dll=1\n", "admin", new[] { "check zenrevex 0", "check ALVIMEX.Plugin.PluginManager 0", "click pluginLoadButton", "click pluginUnloadButton" },
                 "menu Plugin Manager\nmenu pm check zenrevex 0\nplugins\nmenu pm check ALVIMEX.Plugin.PluginManager 0\nmenu pm click pluginLoadButton\nplugins\nmenu pm click pluginUnloadButton\nplugins\nquit\n");
@@ -192,7 +192,7 @@ namespace PersonAtTheWindow
         }
 
         [Fact]
-        public void J21OpenAddsAPluginCutRemovesOneAndSaveWritesTheSection()
+        public void OpenAddsAPluginCutRemovesOneAndSaveWritesTheSection()
         {
             string output = RunPluginManager("zenrevex.dll=1\n", "admin", new[] { "open TestPlugin.cs", "select zenrevex", "click editCutButton", "click fileSaveButton" },
                 "menu Plugin Manager\nmenu pm open TestPlugin.cs\nmenu pm select zenrevex\nmenu pm click editCutButton\nplugins\nmenu pm click fileSaveButton\nquit\n", folder =>
@@ -208,7 +208,7 @@ namespace PersonAtTheWindow
         }
 
         [Fact]
-        public void J22ContextMenuShowsTheStatusTextAndAUserWhoIsNoAdministratorGetsEveryControlDisabled()
+        public void ContextMenuShowsTheStatusTextAndAUserWhoIsNoAdministratorGetsEveryControlDisabled()
         {
             string output = RunPluginManager("Broken.cs=1\n", "admin", new[] { "select Broken", "menu openStatusTextInDialogToolStripMenuItem" },
                 "menu Plugin Manager\nmenu pm select Broken\nmenu pm menu openStatusTextInDialogToolStripMenuItem\nquit\n");
