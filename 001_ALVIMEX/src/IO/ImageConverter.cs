@@ -25,7 +25,7 @@ namespace ALVIMEX.IO
             if (!System.IO.File.Exists(emfPath))
                 return false;
 
-            //2012-11-27 : SDT-001357 : ajout fonction emfTopBmp sans extension en path d'entree
+            // Sans chemin de sortie, le bmp prend le chemin de l'emf
             string rasterFile = rasterPath;
             if (string.IsNullOrEmpty(rasterPath))
             {
