@@ -2443,9 +2443,9 @@ namespace SyntaxEditor
                 if (selected is ClassNameClassInstanceItem)
                 {
                     ClassNameClassInstanceItem classItem = (ClassNameClassInstanceItem)selected;
-                    // Selecting Appli.Scene logs a hint in the error list when host info 2 reports
+                    // Selecting Appli.Scene logs a hint in the error list when IS_SCENE_AVAILABLE reports
                     // "0"; the methods are listed anyway.
-                    if (classItem.Name.ToLower().Contains("scene") && _plugin.CurrentAppli.AppliGetInfo((ALVIMEX.SDK.AppliEnum.Info)2) == "0")
+                    if (classItem.Name.ToLower().Contains("scene") && _plugin.CurrentAppli.AppliGetInfo(ALVIMEX.SDK.AppliEnum.Info.IS_SCENE_AVAILABLE) == "0")
                     {
                         string[] error = new string[] { "1", "Appli.Scene", "Opened one scene before" };
                         OutputError(error, -1);

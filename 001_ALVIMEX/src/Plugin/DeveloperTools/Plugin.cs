@@ -29,7 +29,7 @@ namespace ALVIMEX.Plugin.DeveloperTools
         {
             // Const.ScriptEditorMethod holds the text "EditActiveJSScript", so renaming that
             // method means updating Const as well.
-            MenuItem = new MainAppMenuItem(2907, Const.ScriptEditorMenu, AssemblyFileName, "Plugin", Const.ScriptEditorMethod);
+            MenuItem = new MainAppMenuItem((int)AppliEnum.HelpMenuItemsId.SEND_LOG_FILES, Const.ScriptEditorMenu, AssemblyFileName, "Plugin", Const.ScriptEditorMethod);
 
         }
 

@@ -9,7 +9,7 @@ namespace ALVIMEX.Plugin.PluginManager
         PluginManagerForm _pluginManagerForm = null;
         public Plugin() : base(false)
         {
-            MenuItem = new MainAppMenuItem(2907, Const.ScriptEditorMenu, AssemblyFileName, nameof(Plugin), Const.ScriptEditorMethod);
+            MenuItem = new MainAppMenuItem((int)AppliEnum.HelpMenuItemsId.SEND_LOG_FILES, Const.ScriptEditorMenu, AssemblyFileName, nameof(Plugin), Const.ScriptEditorMethod);
         }
 
         protected override bool Start(int iCallParamsBlock)

@@ -56,7 +56,7 @@ namespace ALVIMEX.Plugin.Properties
             var article = CurrentAppli.ActiveArticle;
             if (article.IsUnknown()) return false;
 
-            var mi = new MainAppContextualMenuItem(2401,
+            var mi = new MainAppContextualMenuItem((int)AppliEnum.ObjectMenuItemsId.INFOS,
                 Const.ARTICLE_PROPERTIES_MENU_NAME, AssemblyFileName, Const.PLUGIN_CLASS_NAME, Const.ARTICLE_PROPERTIES_METHOD_NAME);
             return mi.Insert(CurrentAppli);
         }
@@ -66,7 +66,7 @@ namespace ALVIMEX.Plugin.Properties
             var article = CurrentAppli.ActiveArticle;
             if (article.IsUnknown()) return false;
 
-            var mi = new MainAppContextualMenuItem(2401,
+            var mi = new MainAppContextualMenuItem((int)AppliEnum.ObjectMenuItemsId.INFOS,
                 Const.ARTICLE_EXPLORER_MENU_NAME, AssemblyFileName, Const.PLUGIN_CLASS_NAME, Const.ARTICLE_EXPLORER_METHOD_NAME);
             return mi.Insert(CurrentAppli);
         }
@@ -76,7 +76,7 @@ namespace ALVIMEX.Plugin.Properties
             var article = CurrentAppli.ActiveArticle;
             if (article.IsUnknown()) return false;
 
-            var mi = new MainAppContextualMenuItem(2401,
+            var mi = new MainAppContextualMenuItem((int)AppliEnum.ObjectMenuItemsId.INFOS,
                 Const.SESSION_PROPERTIES_MENU_NAME, AssemblyFileName, Const.PLUGIN_CLASS_NAME, Const.SESSION_PROPERTIES_METHOD_NAME);
             return mi.Insert(CurrentAppli);
         }
@@ -98,7 +98,7 @@ namespace ALVIMEX.Plugin.Properties
             var article = CurrentAppli.ActiveArticle;
             if (article.IsUnknown()) return false;
 
-            var mi = new MainAppContextualMenuItem(2401,
+            var mi = new MainAppContextualMenuItem((int)AppliEnum.ObjectMenuItemsId.INFOS,
                 Const.ARTICLE_AS_ORIGIN_MENU_NAME, AssemblyFileName, Const.PLUGIN_CLASS_NAME, Const.ARTICLE_AS_ORIGIN_METHOD_NAME);
             return mi.Insert(CurrentAppli);
         }
