@@ -1,5 +1,5 @@
 // Tests of zenrevex (part 002): how it fills the quote's "Vignette" tables, reaching the running
-// Word as the plugin does (Interaction.GetObject). Form1 is built with the plugin's module, so
+// Word as the plugin does (Interaction.GetObject). InformationForm is built with the plugin's module, so
 // these tests need a display (xvfb-run).
 using System;
 using System.IO;

@@ -1,7 +1,7 @@
 /*
  * The "My" members that zenrevex's code reads, in their plainest form (what a VB project's My
  * namespace and its resource file would hold): the application object whose Info gives the
- * version shown in Form1, and the white thumbnail used for an object that has no catalog.
+ * version shown in InformationForm, and the white thumbnail used for an object that has no catalog.
  */
 using System.Drawing;
 using Microsoft.VisualBasic.ApplicationServices;

@@ -74,7 +74,7 @@ namespace zenrevex
             }
             finally
             {
-                TTvigdev_Module1.fForm1.Visible = false;
+                TTvigdev_Module1.fInformationForm.Visible = false;
                 this.WriteInfoToLog("Formulaire", "False", "Fermeture du formulaire");
                 TTvigdev_Module1.GbOk = Convert.ToBoolean(_Appli.EndSession(this.iSessionId));
             }
@@ -120,9 +120,9 @@ namespace zenrevex
                     {
                         if ((this.RetrievalTitleTab(this.oAppWord, j, ((Int16)(i + 1))) == "Vignette" | this.RetrievalTitleTab(this.oAppWord, j, ((Int16)(i + 1))) == "Vignette"))
                         {
-                            TTvigdev_Module1.fForm1.Show();
+                            TTvigdev_Module1.fInformationForm.Show();
                             Application.DoEvents();
-                            TTvigdev_Module1.fForm1.Visible = true;
+                            TTvigdev_Module1.fInformationForm.Visible = true;
                             this.Main();
                             bFound = true;
                             break;
@@ -135,7 +135,7 @@ namespace zenrevex
                 }
                 dynamic _Selection = ((dynamic)this.oAppWord).Selection;
                 _Selection.MoveUp(Count: 5000);
-                TTvigdev_Module1.fForm1.Visible = false;
+                TTvigdev_Module1.fInformationForm.Visible = false;
             }
             else
             {

@@ -11,7 +11,7 @@ namespace zenrevex
 	internal sealed partial class TTvigdev_Module1
 	{
 		public static bool GbOk;
-		public static Form1 fForm1 = new Form1();
+		public static InformationForm fInformationForm = new InformationForm();
 		public static string GsAppPath;
 		public static string GsImageFileExtension = ".jpg";
 		public static string GsLanguage;

@@ -2,7 +2,7 @@
  * Builds a small fixed-size notice window and fills it in when it loads. InitializeComponent lays
  * out a grey frame with a centred message label, and places a version label below it. The
  * constructor hooks the Load handler before building the controls, so the handler can rely on
- * those labels existing. On load, the handler hides the form held in TTvigdev_Module1.fForm1,
+ * those labels existing. On load, the handler hides the form held in TTvigdev_Module1.fInformationForm,
  * picks the message text from TTvigdev_Module1.GsLanguage, and writes the application version into
  * the corner label.
  */
@@ -16,7 +16,7 @@ using Microsoft.VisualBasic.CompilerServices;
 namespace zenrevex
 {
     [DesignerGenerated]
-    public class Form1 : Form
+    public class InformationForm : Form
     {
         private System.ComponentModel.IContainer components;
         [AccessedThroughProperty("Information_Lab")]
@@ -26,14 +26,14 @@ namespace zenrevex
         [AccessedThroughProperty("Version_LAB")]
         private Label _Version_LAB;
         /// <summary>
-        /// Shared by every Form1 instance and guarded by a lock on itself; it holds weak
+        /// Shared by every InformationForm instance and guarded by a lock on itself; it holds weak
         /// references, so listed forms can still be collected.
         /// </summary>
         private static List<System.WeakReference> __ENCList = new List<System.WeakReference>();
 
-        public Form1()
+        public InformationForm()
         {
-            Load += new EventHandler(TTvigdev_Form1_Load);
+            Load += new EventHandler(TTvigdev_InformationForm_Load);
             __ENCAddToList(this);
             InitializeComponent();
         }
@@ -126,7 +126,7 @@ namespace zenrevex
             Version_LAB.TabIndex = 2;
             Version_LAB.Text = "Version";
             // 
-            // Form1
+            // InformationForm
             // 
             AutoScaleDimensions = new SizeF(7F, 16F);
             AutoScaleMode = AutoScaleMode.Font;
@@ -141,7 +141,7 @@ namespace zenrevex
             ForeColor = SystemColors.ControlText;
             FormBorderStyle = FormBorderStyle.FixedToolWindow;
             Margin = new Padding(3, 4, 3, 4);
-            Name = "Form1";
+            Name = "InformationForm";
             StartPosition = FormStartPosition.CenterScreen;
             Frame_Informations.ResumeLayout(false);
             ResumeLayout(false);
@@ -183,9 +183,9 @@ namespace zenrevex
         }
 
         [MethodImpl(MethodImplOptions.NoInlining | MethodImplOptions.NoOptimization)]
-        private void TTvigdev_Form1_Load(object sender, EventArgs e)
+        private void TTvigdev_InformationForm_Load(object sender, EventArgs e)
         {
-            TTvigdev_Module1.fForm1.Hide();
+            TTvigdev_Module1.fInformationForm.Hide();
             // The comparison is case-sensitive, so only exactly "FRA" selects French; any other
             // value falls back to English.
             if (Operators.CompareString(TTvigdev_Module1.GsLanguage, "FRA", false) == 0)
