@@ -1309,7 +1309,7 @@ namespace ALVIMEX.Model
                 return false;
 
             int nIndexOf = strFinishes.IndexOf(';') + 2;
-            if (nIndexOf == -1 || nIndexOf > strFinishes.Length)
+            if (nIndexOf > strFinishes.Length)
                 return false;
 
             string finishesStr = strFinishes.Substring(nIndexOf, strFinishes.Length - nIndexOf);
