@@ -705,22 +705,17 @@ namespace ALVIMEX.SDKComponent  // this namespace is used into Xml plugin
             {
                 return false;
             }
-            string storedSelection = SelectionGetList();
-            DeselectAll();
-            bool res = DeleteFromIdList(article_list.ToIds());
-            SelectionSetList(storedSelection);
-            return res;
+            return DeleteFromIdList(article_list.ToIds());
         }
 
         public bool DeleteFromIdList(string ids)
         {
             string storedSelection = SelectionGetList();
             DeselectAll();
-            bool res = false;
-            if (SelectionSetList(ids))
+            bool res = SelectionSetList(ids);
+            if (res)
             {
                 EditDelete();
-                res = true;
             }
             SelectionSetList(storedSelection);
             return res;

@@ -244,11 +244,7 @@ namespace ALVIMEX.SDKComponent
         {
             if (article_list.Count == 0)
                 return false;
-            string save = SelectionGetList();
-            DeselectAll();
-            bool res = DeleteFromIdList(article_list.ToIds());
-            SelectionSetList(save);
-            return res;
+            return DeleteFromIdList(article_list.ToIds());
         }
 
         public bool DeleteFromIdList(string ids)
