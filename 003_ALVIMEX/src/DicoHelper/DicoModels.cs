@@ -253,6 +253,7 @@ namespace ALVIMEX.DicoHelper
 
             int nRows = dicoTable.Count;
             int nKeyCols = dicoTable.Header.Count;
+            List<string> languageCodes = ConvertDicoLanguageCodes(languageTab);
             for (int iRow = 0; iRow < nRows; ++iRow)
             {
                 DicoRow list = dicoTable[iRow];
@@ -266,7 +267,7 @@ namespace ALVIMEX.DicoHelper
                 if (0 == iRow % 100)
                     System.Threading.Thread.Sleep(100);
 
-                foreach (string code in ConvertDicoLanguageCodes(languageTab))
+                foreach (string code in languageCodes)
                 {
                 int index = dicoTable.Header.IndexOf(code);
                 if (index != DicoTable.UnknwonColumnIndex && index != dicoKeyLanguageColumnIndex)
@@ -303,6 +304,7 @@ namespace ALVIMEX.DicoHelper
             IList<object> header = data[0];
             int nRows = data.Count;
             int nKeyCols = header.Count;
+            List<string> languageCodes = ConvertDicoLanguageCodes(languageTab);
             for (int iRow = 1; iRow < nRows; ++iRow)
             {
                 IList<object> list = data[iRow];
@@ -316,7 +318,7 @@ namespace ALVIMEX.DicoHelper
                 if (0 == iRow % 100)
                     System.Threading.Thread.Sleep(100);
 
-                foreach (string code in ConvertDicoLanguageCodes(languageTab))
+                foreach (string code in languageCodes)
                 {
                 int index = header.IndexOf(code);
                 if (index != DicoTable.UnknwonColumnIndex && index != dicoKeyLanguageColumnIndex)
