@@ -165,6 +165,12 @@ namespace NAME
                 Assert.False(helper.IsMethodPresent(file + "|SdkHelperPlugin.Plugin|Missing"));
                 Assert.Equal(0, helper.InvokeMethod(file, "SdkHelperPlugin.Plugin", "Calls", new object[0]));
                 Assert.Equal(string.Empty, helper.InvokeMethodWithOneParam(file + "|SdkHelperPlugin.Plugin|Calls"));
+
+                // Another class of a file already loaded is called on an instance of that class.
+                string source = PluginFolder.PathOf("SdkHelperTwoClasses.cs");
+                File.WriteAllText(source, PluginFolder.PluginSource.Replace("NAME", "SdkHelperTwoClasses").Replace("public class Plugin", "public class Other { public string Name() { return \"Other\"; } }\n    public class Plugin"));
+                Assert.True(helper.LoadAndCreateInstance(source + "|SdkHelperTwoClasses.Plugin"));
+                Assert.Equal("Other", helper.InvokeMethod(source, "SdkHelperTwoClasses.Other", "Name", new object[0]));
             }
         }
     }

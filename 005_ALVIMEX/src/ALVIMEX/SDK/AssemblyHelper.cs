@@ -488,9 +488,10 @@ namespace ALVIMEX.SDK
                     try
                     {
                         // Calling on the cached instance keeps the add-in object's state across
-                        // calls. A void method gives null here, while every failure below gives
+                        // calls; another class of the same file gets an instance of its own for
+                        // the call. A void method gives null here, while every failure below gives
                         // string.Empty.
-                        return method.Invoke(assemblyObj.m_object, @params);
+                        return method.Invoke(type.IsInstanceOfType(assemblyObj.m_object) ? assemblyObj.m_object : Activator.CreateInstance(type), @params);
                     }
                     catch (MissingMethodException mme)
                     {
