@@ -185,9 +185,11 @@ namespace PersonAtTheWindow
             Assert.Matches(@"message Are you sure you want to unload the Plugin Manager itself\? \|[^\n]*\[x\] ALVIMEX.Plugin.PluginManager,", output);
             string afterLoadAll = output.Substring(output.IndexOf("> menu pm click pluginLoadButton"));
             Assert.Contains("plugin zenrevex.dll: loaded", afterLoadAll);
+            Assert.Matches(@"Do PersonAtTheWindow.cs -> [^\n]*\[x\] zenrevex,[^\n]*LightGreen", afterLoadAll);
             Assert.Matches(@"plugin 0 zenrevex.dll enabled=1 loaded=1\s+plugin 1 ALVIMEX.Plugin.PluginManager.dll enabled=1 loaded=1", afterLoadAll);
             // Unload all disables every plugin of the tab, the Plugin Manager and this person included.
             string afterUnloadAll = output.Substring(output.IndexOf("> menu pm click pluginUnloadButton"));
+            Assert.Matches(@"Do PersonAtTheWindow.cs -> [^\n]*\[ \] zenrevex,", afterUnloadAll);
             Assert.Matches(@"plugin 0 zenrevex.dll enabled=0 loaded=0\s+plugin 1 ALVIMEX.Plugin.PluginManager.dll enabled=0 loaded=0\s+plugin 2 PersonAtTheWindow.cs enabled=0 loaded=0", afterUnloadAll);
         }
 

@@ -335,7 +335,7 @@ namespace ALVIMEX.Plugin.PluginManager
                 _fromCatPluginItemDict.Load();
             }
 
-            this.Update();
+            UpdateModelAndView();
         }
 
         private void pluginUnloadButton_Click(object sender, EventArgs e)
@@ -349,7 +349,7 @@ namespace ALVIMEX.Plugin.PluginManager
                 _fromCatPluginItemDict.Unload();
             }
 
-            this.Update();
+            UpdateModelAndView();
         }
 
         private ListView GetCurrentListView()
