@@ -1,11 +1,13 @@
 // Tests of the host program's stand-in (bin/Host.exe): a copy of the host folder with a SPACE.INI of
 // the test's own and a C# plugin source that PluginManager compiles on load; commands typed on stdin.
 using System;
+using System.CodeDom.Compiler;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using ALVIMEX.SDK;
+using Microsoft.CSharp;
 using Xunit;
 
 namespace ALVIMEX.Tests
@@ -39,7 +41,8 @@ namespace TestPlugin
 
         internal static string RunHost(string spaceIni, string commands, Action<string> inspect = null, params string[] files)
         {
-            string folder = Path.Combine(Path.GetTempPath(), "HostTests_" + Guid.NewGuid().ToString("N"));
+            // The host's folder has a name that is not plain ASCII, as an install folder may.
+            string folder = Path.Combine(Path.GetTempPath(), "HostTests_é_" + Guid.NewGuid().ToString("N"));
             string bin = Path.GetDirectoryName(typeof(Appli).Assembly.Location);
             Directory.CreateDirectory(folder);
             foreach (string file in new[] { "Host.exe", "ALVIMEX.SDK.dll", "Sample.scn", "Word.dll" }.Concat(files))
@@ -97,6 +100,21 @@ namespace TestPlugin
             Assert.Contains("Drop TestPlugin.cs -> True Failed to compile plugin from source. File: ", output);
             Assert.DoesNotContain("Say Hello", output.Substring(output.IndexOf("> menus")));
             Assert.Contains("Drop Hello -> TestPlugin.cs Plugin.Drop", output.Substring(output.IndexOf("> menus")));
+        }
+
+        [Fact]
+        public void APluginInItsOwnDomainIsToldWhereTheSdkIs()
+        {
+            string bin = Path.GetDirectoryName(typeof(Appli).Assembly.Location);
+            CompilerParameters parameters = new CompilerParameters(new[] { Path.Combine(bin, "ALVIMEX.SDK.dll") }, Path.Combine(bin, "OwnDomain.dll"));
+            Assert.Empty(new CSharpCodeProvider().CompileAssemblyFromSource(parameters, @"namespace OwnDomain { public class Plugin {
+                public bool OnPluginLoad(int block) { return true; }
+                public bool OnSelectionChangeAfter(int block) { return System.Text.Encoding.UTF8.GetString(System.AppDomain.CurrentDomain.SetupInformation.GetConfigurationBytes()).Contains(typeof(ALVIMEX.SDK.Appli).Assembly.CodeBase); } } }").Errors);
+
+            string output = RunHost("[Plugins]\nOwnDomain.dll=1\n", "select 2\nquit\n", null, "OwnDomain.dll");
+
+            // The configuration of the plugin's domain names the SDK's file by its whole path.
+            Assert.Contains("OnSelectionChangeAfter OwnDomain.dll -> True", output);
         }
     }
 }

@@ -57,7 +57,7 @@ namespace ALVIMEX.SDK
                         thisAssemblyName.CodeBase
                         );
                 m_pluginDomainConfigurationBytes =
-                    ASCIIEncoding.ASCII.GetBytes(configurationFileContent);
+                    Encoding.UTF8.GetBytes(configurationFileContent);
                 AppDomain.CurrentDomain.AssemblyResolve += OnAssemblyResolve;
                 AppDomain.CurrentDomain.ReflectionOnlyAssemblyResolve += OnReflectionOnlyAssemblyResolve;
                 // Apply exception handler not only to new AppDomain but also to current AppDomain

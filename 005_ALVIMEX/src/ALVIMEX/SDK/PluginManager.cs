@@ -55,7 +55,7 @@ namespace ALVIMEX.SDK
                                                    assemblyName.CodeBase);
                 // Kept as bytes because AppDomainSetup.SetConfigurationBytes takes the
                 // configuration in that form; every plugin domain reuses this one array.
-                m_pluginDomainConfigurationBytes = Encoding.ASCII.GetBytes(pluginDomainConfiguration);
+                m_pluginDomainConfigurationBytes = Encoding.UTF8.GetBytes(pluginDomainConfiguration);
 
                 // Attach to events.
                 AppDomain.CurrentDomain.AssemblyResolve += new ResolveEventHandler(OnAssemblyResolve);
