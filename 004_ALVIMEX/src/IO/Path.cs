@@ -24,11 +24,11 @@ namespace ALVIMEX.IO
             {
                 return true;
             }
-            if (!Directory.Exists(dirPath))
+            if (!System.IO.Directory.Exists(dirPath))
             {
-                Directory.CreateDirectory(dirPath);
+                System.IO.Directory.CreateDirectory(dirPath);
             }
-            return Directory.Exists(dirPath);
+            return System.IO.Directory.Exists(dirPath);
         }
 
         public static string ConvertToLocalPath(string path)
@@ -51,7 +51,7 @@ namespace ALVIMEX.IO
             }
 
             var res = true;
-            res = Directory.Exists(path);
+            res = System.IO.Directory.Exists(path);
             // Only a missing path with bVerbose set writes a line to the debug output; the return
             // value is the same either way.
             if (!res & bVerbose)
@@ -70,7 +70,7 @@ namespace ALVIMEX.IO
             }
 
             var res = true;
-            res = File.Exists(path);
+            res = System.IO.File.Exists(path);
             if (!res & bVerbose)
             {
                 var s = "!System.IO.File.Exists [" + path + "]";
