@@ -196,11 +196,12 @@ namespace PersonAtTheWindow
         [Fact]
         public void OpenAddsAPluginCutRemovesOneAndSaveWritesTheSection()
         {
-            string output = RunPluginManager("zenrevex.dll=1\n", "admin", new[] { "open TestPlugin.cs", "select zenrevex", "click editCutButton", "click fileSaveButton" },
-                "menu Plugin Manager\nmenu pm open TestPlugin.cs\nmenu pm select zenrevex\nmenu pm click editCutButton\nplugins\nmenu pm click fileSaveButton\nquit\n", folder =>
+            string output = RunPluginManager("zenrevex.dll=1\n", "admin", new[] { "open TestPlugin.cs", "select zenrevex", "click editCutButton", "select TestPlugin", "click pluginUp", "click fileSaveButton" },
+                "menu Plugin Manager\nmenu pm open TestPlugin.cs\nmenu pm select zenrevex\nmenu pm click editCutButton\nplugins\nmenu pm select TestPlugin\nmenu pm click pluginUp\nmenu pm click fileSaveButton\nquit\n", folder =>
                 {
                     string spaceIni = File.ReadAllText(Path.Combine(folder, "SPACE.INI")).Replace("\r", string.Empty);
-                    Assert.StartsWith("[Plugins]\nALVIMEX.Plugin.PluginManager.dll=1\nPersonAtTheWindow.cs=1\nTestPlugin.cs=1\n[PluginsInDefaultDomain]\n", spaceIni);
+                    // The last row, moved up, is saved in its new place.
+                    Assert.StartsWith("[Plugins]\nALVIMEX.Plugin.PluginManager.dll=1\nTestPlugin.cs=1\nPersonAtTheWindow.cs=1\n[PluginsInDefaultDomain]\n", spaceIni);
                 });
 
             Assert.Matches(@"picked TestPlugin.cs \|[^\n]*\| \[x\] TestPlugin, \S+TestPlugin.cs, , ", output);

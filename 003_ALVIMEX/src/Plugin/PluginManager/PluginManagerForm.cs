@@ -497,7 +497,7 @@ namespace ALVIMEX.Plugin.PluginManager
             int index = lv.SelectedItems[0].Index;
             int indexToMove = index + indexShift;
 
-            if (index == lv.Items.Count - 1)
+            if (indexToMove == lv.Items.Count)
             {
                 EnableEvent(lv);
                 return;
